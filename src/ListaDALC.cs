@@ -1,0 +1,831 @@
+using System;
+using System.Data;
+using System.Collections;
+using Npgsql;
+using Modelo;
+
+namespace GarlaRex
+{
+	public class ListaDALC : BaseDALC, IDALC
+	{
+		public System.Collections.IList getList(Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			return (IList)ListaDALC.getListS(filtro, paginaInicial, registrosPagina, conexion, out error);
+		}
+
+		public static System.Collections.Generic.List<Modelo.Lista> getListS(Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + text;
+			try
+			{
+				System.Collections.Generic.List<Modelo.Lista> list = new System.Collections.Generic.List<Modelo.Lista>();
+				foreach (DataRow row in BaseDALC.GetDataTable(query, (IDictionary)hashtable, paginaInicial, registrosPagina, conexion, out error).Rows)
+				{
+					list.Add(Modelo.Lista.getObject(row));
+				}
+				error = string.Empty;
+				return list;
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Función de listado de datos, para autocompletar de páginas y comboBox
+		/// </summary>
+		/// <param name="Tabla">Nombre de la tabla</param>
+		/// <param name="conexion">Conexión a la base de datos</param>
+		/// <param name="sql">Condición a aplicar, si se deja "" se listan todos los registros</param>
+		/// <param name="error">Error generado por la excepción</param>
+		/// <returns>Tabla de datos según lo filtrado</returns>
+		public static DataTable getListSTablaCriterio(string Tabla, NpgsqlConnection conexion, string sql, out string error)
+		{
+			IDictionary hashtable = new Hashtable();
+			if (sql == "") sql = "1=1";
+			string query = string.Format("SELECT {0}.Id_{0}, {0}.Codigo{0}, {0}.Nombre{0}, {0}.Estado FROM {0} WHERE {1} ", Tabla, sql);
+			try
+			{
+				return BaseDALC.GetDataTable(query, hashtable, 0, 0, conexion, out error);
+			}
+			catch (Exception e)
+			{
+				error = e.Message;
+				return null;
+
+			}
+		}
+
+		public static DataTable getListDS(string Tabla, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"SELECT {Tabla}.Id_" + Tabla + ", " + Tabla + ".Codigo" + Tabla + ", " + Tabla + ".Nombre" + Tabla + ", " + Tabla + ".Estado " +
+							$"FROM {Tabla}  " + text + " ";
+			try
+			{
+				return BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+		public static DataTable getListDSC(string Tabla, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"SELECT * FROM \"{Tabla}\"  " + text + " ";
+			try
+			{
+				return BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+
+		public static DataTable getListCDS(string Tabla, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"SELECT {Tabla}.Id_{Tabla} as Id_Tabla, {Tabla}.Codigo{Tabla} as Codigo, {Tabla}.Nombre{Tabla} as Nombre, {Tabla}.Estado " +
+							$"FROM {Tabla} {text} ";
+			try
+			{
+				return BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+
+		public static DataTable getListEmpresaDS(string Tabla, string CodigoEmpresa, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"SELECT * FROM {Tabla} where {Tabla}.Id_{Tabla}=-1 ";
+
+			// CAMBIOS PARA VALIDACION DE EMPRESA: VERIFICO SI EXISTEN FILTROS DE EMPRESA
+			string campoempresa = "";
+			try
+			{
+				DataTable dtbtest = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				if (dtbtest.Columns.Contains("EMPRESA"))
+				{
+					dtbtest.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
+					campoempresa = "Empresa";
+				}
+				if (dtbtest.Columns.Contains("CODIGOEMPRESA"))
+				{
+					dtbtest.DefaultView.RowFilter = string.Format("CodigoEmpresa='{0}'", CodigoEmpresa);
+					campoempresa = "CodigoEmpresa";
+				}
+			}
+			catch (Exception)
+			{
+			}
+			// FIN DE VERIFICO SI EXISTEN FILTROS DE EMPRESA
+			if (campoempresa != "")
+			{
+				query = $"SELECT {Tabla}.Id_{Tabla}, {Tabla}.Codigo{Tabla}, {Tabla}.Nombre{Tabla}, {Tabla}.Estado , {Tabla}.{campoempresa} " +
+							$"FROM {Tabla} {text} ";
+			}
+			else
+			{
+				query = $"SELECT {Tabla}.Id_{Tabla}, {Tabla}.Codigo{Tabla}, {Tabla}.Nombre{Tabla}, {Tabla}.Estado " +
+							$"FROM {Tabla} {text} ";
+			}
+			try
+			{
+				DataTable dtb = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				if (dtb.Columns.Contains("Empresa"))
+				{
+					dtb.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
+				}
+				if (dtb.Columns.Contains("CodigoEmpresa"))
+				{
+					dtb.DefaultView.RowFilter = string.Format("CodigoEmpresa='{0}'", CodigoEmpresa);
+				}
+				dtb = dtb.DefaultView.ToTable(true);
+				return dtb;
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+
+		public static DataTable getListDS(string Tabla, string campos, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"SELECT {campos} FROM {Tabla} {text} ";
+			try
+			{
+				return BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+
+		public static DataTable getListDSCustom(string sqlSelect, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			try
+			{
+				DataTable result = new DataTable();
+				if (sqlSelect.ToLower().Contains("select") || sqlSelect.ToLower().Contains("exec"))
+				{
+					result = BaseDALC.GetDataTable(sqlSelect, null, paginaInicial, registrosPagina, conexion, out error);
+				}
+				else
+				{
+					BaseDALC.ExecuteNonQuery(sqlSelect, null, conexion, out error);
+				}
+
+				return result;
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+
+		public IEntity getElement(Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			return ListaDALC.getElementS(filtro, conexion, out error);
+		}
+
+		/// <summary>
+		/// Función que obtiene un elemento por medio de su identificador
+		/// </summary>
+		/// <param name="idFiltro">Identificador del elemento a obtener</param>
+		/// <param name="conexion">Conexión a la base de datos</param>
+		/// <param name="error">Error generado por la excepción</param>
+		/// <returns>Entidad del elemento obtenido</returns>
+		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
+		{
+			return ListaDALC.getElementS(
+				new Modelo.Filtro
+				{
+					criterios =
+						 {
+							 Modelo.Lista.nuevoCriterio(Modelo.Lista.Elemento.Id_Lista, Modelo.Criterio.EOperadorBinario.Igual, (object)idFiltro)
+						 }
+				}, conexion, out error);
+		}
+
+		public static Modelo.Lista getElementS(Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + text;
+			try
+			{
+				error = string.Empty;
+				DataTable dataTable = BaseDALC.GetDataTable(query, (IDictionary)hashtable, 0, 0, conexion, out error);
+				if (dataTable != null && dataTable.Rows.Count == 1)
+				{
+					return Modelo.Lista.getObject(dataTable.Rows[0]);
+				}
+				return (Modelo.Lista)null;
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return (Modelo.Lista)null;
+			}
+		}
+		public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
+		{
+			return ListaDALC.deleteS(new Modelo.Filtro
+			{
+				criterios =
+				{
+					Modelo.Lista.nuevoCriterio(Modelo.Lista.Elemento.Id_Lista, Modelo.Criterio.EOperadorBinario.Igual, (object)idFiltro)
+				}
+			}, conexion, out error);
+		}
+
+		public int delete(Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			return ListaDALC.deleteS(filtro, conexion, out error);
+		}
+
+		public static int deleteS(Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " And " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " And " + text.Substring(4);
+				}
+			}
+			if (text == string.Empty)
+			{
+				error = "No se especificaron valores de filtro.";
+				return -1;
+			}
+			text = "Delete From Lista Where " + text.Substring(4);
+			try
+			{
+				return BaseDALC.ExecuteNonQuery(text, (IDictionary)hashtable, conexion, out error);
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return -1;
+			}
+		}
+
+		public int update(IEntity _objeto, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			return ListaDALC.updateS((Modelo.Lista)_objeto, filtro, conexion, out error);
+		}
+
+		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
+		{
+			Modelo.Filtro filtro = new Modelo.Filtro();
+			filtro.criterios.Add(Modelo.Lista.nuevoCriterio(Modelo.Lista.Elemento.Id_Lista, Modelo.Criterio.EOperadorBinario.Igual, (object)idFiltro));
+			return ListaDALC.updateS((Modelo.Lista)_objeto, filtro, conexion, out error);
+		}
+
+		public static int updateS(Modelo.Lista objeto, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			string text2 = string.Empty;
+			if (objeto != null)
+			{
+				if (objeto.bSetTipoNumero)
+				{
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "TipoNumero", (object)objeto.TipoNumero, ref text);
+				}
+				if (objeto.bSetCodigoLista)
+				{
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "CodigoLista", (object)objeto.CodigoLista, ref text);
+				}
+				if (objeto.bSetNombreLista)
+				{
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "NombreLista", (object)objeto.NombreLista, ref text);
+				}
+				if (objeto.bSetDescripcion)
+				{
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Descripcion", (object)objeto.Descripcion, ref text);
+				}
+				if (objeto.bSetUsuario)
+				{
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Usuario", (object)objeto.Usuario, ref text);
+				}
+				if (objeto.bSetEstado)
+				{
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Estado", (object)objeto.Estado, ref text);
+				}
+			}
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text2);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text2 = " Where " + filtro.criterioAvanzado + text2;
+				}
+				else if (text2 != string.Empty)
+				{
+					text2 = " Where " + text2.Substring(4);
+				}
+			}
+			if (string.IsNullOrEmpty(text2))
+			{
+				error = "No se especificaron valores de actualizacion o filtro.";
+				return -1;
+			}
+			try
+			{
+				return BaseDALC.ExecuteNonQuery("Update Lista Set " + text.Substring(1) + text2, (IDictionary)hashtable, conexion, out error);
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return -1;
+			}
+		}
+
+		public long create(IEntity _objeto, NpgsqlConnection conexion, out string error)
+		{
+			return ListaDALC.createS((Modelo.Lista)_objeto, conexion, out error);
+		}
+
+		/// <summary>
+		/// Función que crea un objeto en la base de datos
+		/// </summary>
+		/// <param name="objeto">Objeto a crear</param>
+		/// <param name="conexion">Conexión a la base de datos</param>
+		/// <param name="error">Error generado por la excepción</param>
+		/// <returns>Identificador del objeto si es auto incrementable, o una bandera en caso contrario</returns>
+		public static long createS(Modelo.Lista objeto, NpgsqlConnection conexion, out string error)
+		{
+			if (objeto == null)
+			{
+				error = "No se especificaron valores de inserción.";
+				return -1L;
+			}
+			Hashtable hashtable = new Hashtable();
+			string query = "Insert Into Lista(TipoNumero, CodigoLista, NombreLista, Descripcion, Usuario, Estado) Values (@TipoNumero, @CodigoLista, @NombreLista, @Descripcion, @Usuario, @Estado) ";
+			BaseDALC.AddInsertParameter((IDictionary)hashtable, "TipoNumero", (object)objeto.TipoNumero);
+			BaseDALC.AddInsertParameter((IDictionary)hashtable, "CodigoLista", (object)objeto.CodigoLista);
+			BaseDALC.AddInsertParameter((IDictionary)hashtable, "NombreLista", (object)objeto.NombreLista);
+			BaseDALC.AddInsertParameter((IDictionary)hashtable, "Descripcion", (object)objeto.Descripcion);
+			BaseDALC.AddInsertParameter((IDictionary)hashtable, "Usuario", (object)objeto.Usuario);
+			BaseDALC.AddInsertParameter((IDictionary)hashtable, "Estado", (object)objeto.Estado);
+			try
+			{
+				if (objeto.Id_Lista.HasValue)
+				{
+					return (long)BaseDALC.ExecuteNonQueryIdentity(query, (IDictionary)hashtable, conexion, out error);
+				}
+				return BaseDALC.ExecuteNonQuery(query, (IDictionary)hashtable, conexion, out error);
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return -1L;
+			}
+		}
+
+		public static DataTable getListCDSEmpresa(string Tabla, string CodigoEmpresa, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"SELECT * FROM {Tabla}  where {Tabla}.Id_{Tabla}=-1 ";
+
+			// CAMBIOS PARA VALIDACION DE EMPRESA: VERIFICO SI EXISTEN FILTROS DE EMPRESA
+			string campoempresa = "";
+			try
+			{
+				DataTable dtbtest = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				if (dtbtest.Columns.Contains("EMPRESA"))
+				{
+					dtbtest.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
+					campoempresa = "Empresa";
+				}
+				if (dtbtest.Columns.Contains("CodigoEmpresa"))
+				{
+					dtbtest.DefaultView.RowFilter = string.Format("CodigoEmpresa='{0}'", CodigoEmpresa);
+					campoempresa = "CodigoEmpresa";
+				}
+			}
+			catch (Exception)
+			{
+			}
+			// FIN DE VERIFICO SI EXISTEN FILTROS DE EMPRESA
+			bool lCampos = campoempresa != "";
+			query = $"SELECT {Tabla}.Id_{Tabla} as Id_Tabla, {Tabla}.Codigo{Tabla} as Codigo, {Tabla}.Nombre{Tabla} as Nombre, {Tabla}.Estado " +
+							$"FROM {Tabla} {text} ";
+			// CAMBIOS PARA VALIDACION DE EMPRESA
+			if (!string.IsNullOrEmpty(campoempresa))
+			{
+				query =
+					$"SELECT {Tabla}.Id_{Tabla} as Id_Tabla, {Tabla}.Codigo{Tabla} as Codigo, {Tabla}.Nombre{Tabla} as Nombre, {Tabla}.Estado, {Tabla}.{campoempresa} " +
+					$"FROM {Tabla} {text} ";
+			}
+			// Fin de CAMBIOS PARA VALIDACION DE EMPRESA
+			try
+			{
+				// CAMBIOS PARA VALIDACION DE EMPRESA
+				DataTable dtb = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				if (dtb.Columns.Contains("Empresa"))
+				{
+					dtb.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
+				}
+				if (dtb.Columns.Contains("CodigoEmpresa"))
+				{
+					dtb.DefaultView.RowFilter = string.Format("CodigoEmpresa='{0}'", CodigoEmpresa);
+				}
+				dtb = dtb.DefaultView.ToTable(true);
+				if (lCampos)
+					dtb.Columns.Remove(campoempresa);
+				return dtb;
+				// Fin de VALIDACION DE EMPRESA
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+
+
+		/// <summary>
+		/// Función de listado de datos, para autocompletar de páginas y comboBox
+		/// </summary>
+		/// <param name="strtabla">Nombre de la tabla</param>
+		/// <param name="CodigoEmpresa">Código de la empresa por la cual filtrar</param>
+		/// <param name="campos">Campos separados por comas</param>
+		/// <param name="filtro">Filtro a aplicar</param>
+		/// <param name="paginaInicial">Página de la cual iniciar el listado, cuando se emplea paginación, si no se desea paginar, debe colocarse cero(0)</param>
+		/// <param name="registrosPagina">Número de registros a obtener en caso de paginar, si no se desea paginar, colocar cero(0)</param>
+		/// <param name="conexion">Conexión a la base de datos</param>
+		/// <param name="error">Error generado por la excepción</param>
+		/// <returns>Tabla de datos según lo filtrado</returns>
+		public static DataTable getListEmpresaDS(string strtabla, string CodigoEmpresa, string campos, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			//...INICIA CONFIGURACIONES PARA EVALUAR SI HAY VALIDACION DE EMPRESA PARA EL OBJETO
+			string query = string.Format("SELECT * FROM {0}  where {0}.Id_{0}=-1 ", strtabla);
+
+			//CAMBIOS PARA VALIDACION DE EMPRESA: VERIFICO SI EXISTEN FILTROS DE EMPRESA
+			string campoempresa = "";
+			try
+			{
+				DataTable dtbtest = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				if (dtbtest.Columns.Contains("EMPRESA"))
+				{
+					dtbtest.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
+					campoempresa = "Empresa";
+				}
+				if (dtbtest.Columns.Contains("CodigoEmpresa"))
+				{
+					dtbtest.DefaultView.RowFilter = string.Format("CodigoEmpresa='{0}'", CodigoEmpresa);
+					campoempresa = "CodigoEmpresa";
+				}
+			}
+			catch (Exception)
+			{
+			}
+
+			//FIN DE VERIFICO SI EXISTEN FILTROS DE EMPRESA
+			bool lCampos = true;
+			if (campos.IndexOf(campoempresa) == -1)
+			{
+				campos = campos + "," + campoempresa;
+				lCampos = false;
+			}
+			//INICIO DE BUSQUEDAS REALES
+			query = string.Format("Select {0}  from {1} {2} ", campos, strtabla, text);
+			try
+			{
+				// CAMBIOS PARA VALIDACION DE EMPRESA
+				DataTable dtb = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				if (dtb.Columns.Contains("Empresa"))
+				{
+					dtb.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
+				}
+				if (dtb.Columns.Contains("CodigoEmpresa"))
+				{
+					dtb.DefaultView.RowFilter = string.Format("CodigoEmpresa='{0}'", CodigoEmpresa);
+				}
+				dtb = dtb.DefaultView.ToTable(true);
+				if (!lCampos)
+					dtb.Columns.Remove(campoempresa);
+				return dtb;
+				//Fin de VALIDACION DE EMPRESA
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Función que obtiene el máximo valor de una columna en una tabla
+		/// </summary>
+		/// <param name="Tabla">Tabla a considerar</param>
+		/// <param name="Campo">Campo del cual obtener el máximo</param>
+		/// <param name="conexion">Conexión a la base de datos</param>
+		/// <param name="error">Error generado por la excepción</param>
+		/// <returns>Max valor de un campo</returns>
+		public static long GetMaxCampo(string Tabla, string Campo, NpgsqlConnection conexion, out string error)
+		{
+			string query = string.Format("Select isnull(Max({0}),0) From {1} ",
+				Campo, Tabla);
+			Hashtable hashtable = new Hashtable();
+			try
+			{
+				return Convert.ToInt64(BaseDALC.ExecuteScalar(query, hashtable, conexion, out error));
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return -1L;
+			}
+		}
+
+		public static string GetMaxCampoString(string Tabla, string Campo, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"Select Max({Campo}) From {Tabla} {text}";
+			try
+			{
+				return Convert.ToString(BaseDALC.ExecuteScalar(query, hashtable, conexion, out error));
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return "-1";
+			}
+		}
+
+		public static long GetMinCampo(string Tabla, string Campo, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"Select isnull(Min({Campo}),0) From {Tabla}  {text}";
+			try
+			{
+				return Convert.ToInt64(BaseDALC.ExecuteScalar(query, hashtable, conexion, out error));
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return -1L;
+			}
+		}
+
+		public static string GetCasteoSQL(string Dato, string TipoDato, NpgsqlConnection conexion, out string error)
+		{
+			Hashtable hashtable = new Hashtable();
+
+			TipoDato = TipoDato.Replace("{0}", Dato);
+			string query = $"Select {TipoDato} ";
+			try
+			{
+				return Convert.ToString(BaseDALC.ExecuteScalar(query, hashtable, conexion, out error));
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return "0";
+			}
+		}
+
+		public static string GetPalabraReservadaFormato(string Tabla, string Campo, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		{
+			string res = "";
+			Hashtable hashtable = new Hashtable();
+			string text = string.Empty;
+			if (filtro != null)
+			{
+				foreach (Modelo.Criterio item in filtro.criterios)
+				{
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+				}
+				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
+				{
+					text = " Where " + filtro.criterioAvanzado + text;
+				}
+				else if (text != string.Empty)
+				{
+					text = " Where " + text.Substring(4);
+				}
+			}
+			string query = $"SELECT {Campo} FROM {Tabla} {text} ";
+			try
+			{
+				return Convert.ToString(BaseDALC.ExecuteScalar(query, hashtable, conexion, out error));
+			}
+			catch (Exception ex)
+			{
+				error = ex.Message;
+				return res;
+			}
+		}
+
+
+
+	}
+}
