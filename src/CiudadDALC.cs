@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Models;
 using Npgsql;
 using System.Collections;
 using System.Collections.Generic;
@@ -132,7 +133,7 @@ namespace GarlaRex
 		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return getElementS(filtro, conexion, null, out error);
 		}
 
@@ -196,14 +197,14 @@ namespace GarlaRex
 		public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return deleteS(filtro,conexion,out error);
 		}
 
 		public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return deleteS(filtro,conexion,transaccion,out error);
 		}
 
@@ -233,7 +234,7 @@ namespace GarlaRex
 
 				if(!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					criterios = " And " + filtro.criterioAvanzado;
+					criterios = " And " + filtro.criterioAvanzado + criterios;
 				}
 				else
 				{
@@ -279,7 +280,7 @@ namespace GarlaRex
 
 				if(!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					criterios = " And " + filtro.criterioAvanzado;
+					criterios = " And " + filtro.criterioAvanzado + criterios;
 				}
 				else
 				{
@@ -323,14 +324,14 @@ namespace GarlaRex
 		public int update(IEntity _objeto,long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return updateS((Ciudad)_objeto, filtro, conexion, out error);
 		}
 
 		public int update(IEntity _objeto,long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Ciudad.nuevoCriterio(Ciudad.Elemento.Id_Ciudad, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return updateS((Ciudad)_objeto, filtro, conexion, transaccion, out error);
 		}
 

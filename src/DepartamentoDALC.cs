@@ -5,6 +5,7 @@ namespace GarlaRex
     using System.Collections.Generic;
     using System.Data;
     using Npgsql;
+    using Models;
 
     /// <summary>
     /// Data access for the "Departamento" table. Every operation reports problems through an out
@@ -139,7 +140,7 @@ namespace GarlaRex
         /// </summary>
         public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
         {
-            Filtro filtro = new Filtro { criterios = {  Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.igual, idFiltro) } };
+            Filtro filtro = new Filtro { criterios = {  Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } };
             return getElementS( filtro, conexion, null, out error);
         }
             
@@ -199,13 +200,13 @@ namespace GarlaRex
         /// </summary>
         public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
         {
-            Filtro filtro = new Filtro { criterios = {  Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.igual, idFiltro) } };
+            Filtro filtro = new Filtro { criterios = {  Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } };
             return deleteS( filtro, conexion, out error);
         }
         
         public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
-            Filtro filtro = new Filtro { criterios = {  Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.igual, idFiltro) } };
+            Filtro filtro = new Filtro { criterios = {  Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } };
             return deleteS( filtro, conexion, transaccion, out error);
         }
         
@@ -232,10 +233,9 @@ namespace GarlaRex
                 foreach (Criterio criterio in filtro.criterios)
                     AddWhereParameter(parametros, criterio, ref whereCommand);
 
-                // Here criterioAvanzado replaces the text built from the criteria instead of being
-                // joined to it. The parameters those criteria added still stay in parametros.
+                // criterioAvanzado comes first and the criteria follow it, as in getListS.
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    whereCommand = " And " + filtro.criterioAvanzado;
+                    whereCommand = " And " + filtro.criterioAvanzado + whereCommand;
                 else if (whereCommand != string.Empty)
                     whereCommand = " And " + whereCommand.Substring(4);
             }
@@ -279,7 +279,7 @@ namespace GarlaRex
                     AddWhereParameter(parametros, criterio, ref whereCommand);
 
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    whereCommand = " And " + filtro.criterioAvanzado;
+                    whereCommand = " And " + filtro.criterioAvanzado + whereCommand;
                 else if (whereCommand != string.Empty)
                     whereCommand = " And " + whereCommand.Substring(4);
             }
@@ -326,14 +326,14 @@ namespace GarlaRex
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS( (Departamento) _objeto, filtro, conexion, out error);
         }
         
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(Departamento.nuevoCriterio( Departamento.Elemento.Id_Departamento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS( (Departamento) _objeto, filtro, conexion, transaccion, out error);
         }
         #endregion

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using Models;
 using Npgsql;
 namespace GarlaRex
 {
@@ -228,7 +229,7 @@ namespace GarlaRex
 
 			Filtro filtroId = new Filtro();
 
-			filtroId.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.igual, idFiltro));
+			filtroId.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 
 			return getElementS(filtroId, conexion, null, out error);
 
@@ -350,7 +351,7 @@ namespace GarlaRex
 
 			Filtro filtroId = new Filtro();
 
-			filtroId.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.igual, idFiltro));
+			filtroId.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 
 			return deleteS(filtroId, conexion, out error);
 
@@ -363,7 +364,7 @@ namespace GarlaRex
 
 			Filtro filtroId = new Filtro();
 
-			filtroId.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.igual, idFiltro));
+			filtroId.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 
 			return deleteS(filtroId, conexion, transaccion, out error);
 
@@ -418,7 +419,7 @@ namespace GarlaRex
 
 				{
 
-					sqlWhere = " And " + filtro.criterioAvanzado;
+					sqlWhere = " And " + filtro.criterioAvanzado + sqlWhere;
 
 				}
 
@@ -501,7 +502,7 @@ namespace GarlaRex
 
 				{
 
-					sqlWhere = " And " + filtro.criterioAvanzado;
+					sqlWhere = " And " + filtro.criterioAvanzado + sqlWhere;
 
 				}
 
@@ -584,7 +585,7 @@ namespace GarlaRex
 
 			Filtro filtro = new Filtro();
 
-			filtro.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 
 			return updateS((Pais)_objeto, filtro, conexion, out error);
 
@@ -596,7 +597,7 @@ namespace GarlaRex
 
 			Filtro filtro = new Filtro();
 
-			filtro.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Pais.nuevoCriterio(Pais.Elemento.Id_Pais, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 
 			return updateS((Pais)_objeto, filtro, conexion, transaccion, out error);
 
