@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using Npgsql;
 using GarlaRex;
+using Models;
 
 namespace GarlaRex
 {
@@ -121,7 +122,7 @@ namespace GarlaRex
     public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.Igual, idFiltro));
+      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
       return getElementS(filtro, conexion, null, out error);
     }
 
@@ -178,14 +179,14 @@ namespace GarlaRex
     public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.Igual, idFiltro));
+      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
       return deleteS(filtro, conexion, out error);
     }
 
     public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.Igual, idFiltro));
+      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
       return deleteS(filtro, conexion, transaccion, out error);
     }
 
@@ -214,7 +215,7 @@ namespace GarlaRex
 
         if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
         {
-          queryWhere = " And " + filtro.criterioAvanzado;
+          queryWhere = " And " + filtro.criterioAvanzado + queryWhere;
         }
         else if (queryWhere != string.Empty)
         {
@@ -259,7 +260,7 @@ namespace GarlaRex
 
         if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
         {
-          queryWhere = " And " + filtro.criterioAvanzado;
+          queryWhere = " And " + filtro.criterioAvanzado + queryWhere;
         }
         else if (queryWhere != string.Empty)
         {
@@ -302,14 +303,14 @@ namespace GarlaRex
     public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.Igual, idFiltro));
+      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
       return updateS((Almacen)_objeto, filtro, conexion, out error);
     }
 
     public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
     {
       Filtro filtro = new Filtro();
-      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.Igual, idFiltro));
+      filtro.criterios.Add(Almacen.nuevoCriterio(Almacen.Elemento.Id_Almacen, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
       return updateS((Almacen)_objeto, filtro, conexion, transaccion, out error);
     }
 

@@ -104,7 +104,7 @@ namespace GarlaRex
 		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		
 		    return getElementS(filtro, conexion, null, out error);
 		}
@@ -151,7 +151,7 @@ namespace GarlaRex
 		public  int delete(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		
 		    return deleteS(filtro, conexion, out error);
 		}
@@ -159,7 +159,7 @@ namespace GarlaRex
 		public  int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		
 		    return deleteS(filtro, conexion, transaccion, out error);
 		}
@@ -185,7 +185,7 @@ namespace GarlaRex
 				foreach (Criterio criterio in filtro.criterios)
 					AddWhereParameter(parametros, criterio, ref sqlCondition);
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					sqlCondition = " And " + filtro.criterioAvanzado;
+					sqlCondition = " And " + filtro.criterioAvanzado + sqlCondition;
 				else if (sqlCondition != string.Empty)
 					sqlCondition = " And " + sqlCondition.Substring(4);
 			}
@@ -218,7 +218,7 @@ namespace GarlaRex
 				foreach (Criterio criterio in filtro.criterios)
 					AddWhereParameter(parametros, criterio, ref sqlCondition);
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-					sqlCondition = " And " + filtro.criterioAvanzado;
+					sqlCondition = " And " + filtro.criterioAvanzado + sqlCondition;
 				else if (sqlCondition != string.Empty)
 					sqlCondition = " And " + sqlCondition.Substring(4);
 			}
@@ -258,7 +258,7 @@ namespace GarlaRex
 		public  int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 		    Filtro filtro = new Filtro();
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		
 		    return updateS((DireccionCliente)_objeto, filtro, conexion, out error);
 		}
@@ -266,7 +266,7 @@ namespace GarlaRex
 		public  int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 		    Filtro filtro = new Filtro();
-			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(DireccionCliente.nuevoCriterio(DireccionCliente.Elemento.Id_DireccionCliente, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		
 		    return updateS((DireccionCliente)_objeto, filtro, conexion, transaccion, out error);
 		}

@@ -1,4 +1,5 @@
 using Npgsql;
+using Models;
 using System.Collections;
 using GarlaRex;
 using System.Data;
@@ -82,15 +83,15 @@ namespace GarlaRex
 			}	
 		}
 
-		public IEntity getElement(GarlaRex.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public IEntity getElement(Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			return getElementS(filtro, conexion, null, out error);
 		}
 		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
-			return getElementS(new Filtro{criterios = {Empresa.nuevoCriterio(Empresa.Elemento.id_Empresa, Criterio.EOperadorBinario.igual, idFiltro)}}, conexion, null, out error);
+			return getElementS(new Filtro{criterios = {Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro)}}, conexion, null, out error);
 		}
-		public static GarlaRex.Empresa getElementS(GarlaRex.Filtro filtro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
+		public static Models.Empresa getElementS(Models.Filtro filtro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{	
 			Hashtable parametros =  new Hashtable();
 			string condiciones =  string.Empty;
@@ -126,12 +127,12 @@ namespace GarlaRex
 
 		public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
-			return deleteS(new Filtro{criterios = {Empresa.nuevoCriterio(Empresa.Elemento.id_Empresa, Criterio.EOperadorBinario.igual, idFiltro)}}, conexion, out error);
+			return deleteS(new Filtro{criterios = {Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro)}}, conexion, out error);
 		}
 
 		public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
-			return deleteS(new Filtro{criterios = {Empresa.nuevoCriterio(Empresa.Elemento.id_Empresa, Criterio.EOperadorBinario.igual, idFiltro)}}, conexion, transaccion, out error);
+			return deleteS(new Filtro{criterios = {Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro)}}, conexion, transaccion, out error);
 		}
 
 		public int delete(Filtro filtro, NpgsqlConnection conexion, out string error)
@@ -155,7 +156,7 @@ namespace GarlaRex
 					AddWhereParameter(parametros, criterio, ref condiciones);		
 				}
 				if(!String.IsNullOrEmpty(filtro.criterioAvanzado))
-					condiciones = " And " + filtro.criterioAvanzado;
+					condiciones = " And " + filtro.criterioAvanzado + condiciones;
 				else if(condiciones != string.Empty)
 					condiciones = " And " + condiciones.Substring(4);
 			}
@@ -187,7 +188,7 @@ namespace GarlaRex
 					AddWhereParameter(parametros, criterio, ref condiciones);		
 				}
 				if(!String.IsNullOrEmpty(filtro.criterioAvanzado))
-					condiciones = " And " + filtro.criterioAvanzado;
+					condiciones = " And " + filtro.criterioAvanzado + condiciones;
 				else if(condiciones != string.Empty)
 					condiciones = " And " + condiciones.Substring(4);
 			}
@@ -219,17 +220,17 @@ namespace GarlaRex
 		public int update (IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.id_Empresa, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return updateS((Empresa)_objeto, filtro, conexion, out error);
 		}
 		public int update (IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.id_Empresa, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(Empresa.nuevoCriterio(Empresa.Elemento.Id_Empresa, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return updateS((Empresa)_objeto, filtro, conexion, transaccion, out error);
 		}
 
-		public static int updateS(GarlaRex.Empresa objeto, GarlaRex.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public static int updateS(Models.Empresa objeto, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable parametros =  new Hashtable();
 			string actualizacion =  string.Empty;
@@ -288,7 +289,7 @@ namespace GarlaRex
 			}
 		}
 
-		public static int updateS(GarlaRex.Empresa objeto, GarlaRex.Filtro filtro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
+		public static int updateS(Models.Empresa objeto, Models.Filtro filtro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Hashtable parametros =  new Hashtable();
 			string actualizacion =  string.Empty;
@@ -356,7 +357,7 @@ namespace GarlaRex
 			return createS((Empresa)_objeto, conexion, transaccion, out error);
 		}
 
-		public static long createS(GarlaRex.Empresa objeto, NpgsqlConnection conexion, out string error)
+		public static long createS(Models.Empresa objeto, NpgsqlConnection conexion, out string error)
 		{
 			if(objeto == null)
 			{
@@ -392,7 +393,7 @@ namespace GarlaRex
 			}
 		}
 
-		public static long createS(GarlaRex.Empresa objeto, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
+		public static long createS(Models.Empresa objeto, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			if(objeto == null)
 			{

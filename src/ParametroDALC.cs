@@ -1,4 +1,5 @@
 using Npgsql;
+using Models;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -172,7 +173,7 @@ namespace GarlaRex
         public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return getElementS(filtro, conexion, null, out error);
         }
 
@@ -248,7 +249,7 @@ namespace GarlaRex
         public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return deleteS(filtro, conexion, out error);
         }
 
@@ -263,7 +264,7 @@ namespace GarlaRex
         public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return deleteS(filtro, conexion, transaccion, out error);
         }
 
@@ -313,7 +314,7 @@ namespace GarlaRex
 
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                 {
-                    whereClause = " And " + filtro.criterioAvanzado;
+                    whereClause = " And " + filtro.criterioAvanzado + whereClause;
                 }
                 else
                 {
@@ -365,7 +366,7 @@ namespace GarlaRex
 
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                 {
-                    whereClause = " And " + filtro.criterioAvanzado;
+                    whereClause = " And " + filtro.criterioAvanzado + whereClause;
                 }
                 else
                 {
@@ -433,7 +434,7 @@ namespace GarlaRex
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((Parametro)_objeto, filtro, conexion, out error);
         }
 
@@ -449,7 +450,7 @@ namespace GarlaRex
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(Parametro.nuevoCriterio(Parametro.Elemento.Id_Parametro, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((Parametro)_objeto, filtro, conexion, transaccion, out error);
         }
 

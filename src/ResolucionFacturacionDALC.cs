@@ -243,7 +243,7 @@ namespace GarlaRex
 
 		{
 
-			return getElementS(new Filtro { criterios = { ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.Igual,idFiltro) } }, conexion, null,out error);
+			return getElementS(new Filtro { criterios = { ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro) } }, conexion, null,out error);
 
 		}
 
@@ -354,7 +354,7 @@ namespace GarlaRex
 
 		{
 
-			return deleteS(new Filtro { criterios = { ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.Igual,idFiltro) } }, conexion, out error);
+			return deleteS(new Filtro { criterios = { ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro) } }, conexion, out error);
 
 		}
 
@@ -363,7 +363,7 @@ namespace GarlaRex
 
 		{
 
-			return deleteS(new Filtro { criterios = { ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.Igual,idFiltro) } }, conexion,transaccion, out error);
+			return deleteS(new Filtro { criterios = { ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro) } }, conexion,transaccion, out error);
 
 		}
 
@@ -578,7 +578,7 @@ namespace GarlaRex
 
 			Filtro filtro = new Filtro();
 
-			filtro.criterios.Add(ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.Igual,idFiltro));
+			filtro.criterios.Add(ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro));
 
 			return updateS((ResolucionFacturacion)_objeto, filtro, conexion, out error);
 
@@ -591,7 +591,7 @@ namespace GarlaRex
 
 			Filtro filtro = new Filtro();
 
-			filtro.criterios.Add(ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.Igual,idFiltro));
+			filtro.criterios.Add(ResolucionFacturacion.nuevoCriterio(ResolucionFacturacion.Elemento.Id_ResolucionFacturacion,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro));
 
 			return updateS((ResolucionFacturacion)_objeto, filtro, conexion ,transaccion, out error);
 

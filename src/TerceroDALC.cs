@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Npgsql;
+using Models;
 
 namespace GarlaRex;
 
@@ -86,7 +87,7 @@ public class TerceroDALC : BaseDALC, IDALC
 	public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
 	{
 		Filtro filtro = new Filtro();
-		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.Igual, idFiltro));
+		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		return getElementS(filtro, conexion, null, out error);
 	}
 
@@ -125,14 +126,14 @@ public class TerceroDALC : BaseDALC, IDALC
 	public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
 	{
 		Filtro filtro = new Filtro();
-		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.Igual, idFiltro));
+		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		return deleteS(filtro, conexion, out error);
 	}
 
 	public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 	{
 		Filtro filtro = new Filtro();
-		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.Igual, idFiltro));
+		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		return deleteS(filtro, conexion, transaccion, out error);
 	}
 
@@ -155,7 +156,7 @@ public class TerceroDALC : BaseDALC, IDALC
 			foreach (Criterio criterio in filtro.criterios)
 				AddWhereParameter(htParameters, criterio, ref sWhere);
 			if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-				sWhere = " And " + filtro.criterioAvanzado;
+				sWhere = " And " + filtro.criterioAvanzado + sWhere;
 			else if (sWhere != string.Empty)
 				sWhere = " And " + sWhere.Substring(4);
 		}
@@ -185,7 +186,7 @@ public class TerceroDALC : BaseDALC, IDALC
 			foreach (Criterio criterio in filtro.criterios)
 				AddWhereParameter(htParameters, criterio, ref sWhere);
 			if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-				sWhere = " And " + filtro.criterioAvanzado;
+				sWhere = " And " + filtro.criterioAvanzado + sWhere;
 			else if (sWhere != string.Empty)
 				sWhere = " And " + sWhere.Substring(4);
 		}
@@ -219,14 +220,14 @@ public class TerceroDALC : BaseDALC, IDALC
 	public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
 	{
 		Filtro filtro = new Filtro();
-		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.Igual, idFiltro));
+		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		return updateS((Tercero)_objeto, filtro, conexion, out error);
 	}
 
 	public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 	{
 		Filtro filtro = new Filtro();
-		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.Igual, idFiltro));
+		filtro.criterios.Add(Tercero.nuevoCriterio(Tercero.Elemento.Id_Tercero, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 		return updateS((Tercero)_objeto, filtro, conexion, transaccion, out error);
 	}
 

@@ -110,7 +110,7 @@ namespace GarlaRex
 		public IEntity getElement(Int64 idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return getElementS(filtro, conexion, null, out error);
 		}
 		
@@ -163,14 +163,14 @@ namespace GarlaRex
 		public int delete(Int64 idFiltro,NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return delete(filtro, conexion, out error);
 		}
 		
 		public int delete(Int64 idFiltro, NpgsqlConnection conexion,  NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return delete(filtro, conexion, transaccion, out error);
 		}
 
@@ -197,7 +197,7 @@ namespace GarlaRex
 				}
 				if(!String.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					strWhere = " And " + filtro.criterioAvanzado;
+					strWhere = " And " + filtro.criterioAvanzado + strWhere;
 				}
 				else if(strWhere!=String.Empty)
 				{
@@ -233,7 +233,7 @@ namespace GarlaRex
 				}
 				if(!String.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					strWhere = " And " + filtro.criterioAvanzado;
+					strWhere = " And " + filtro.criterioAvanzado + strWhere;
 				}
 				else if(strWhere!=String.Empty)
 				{
@@ -270,7 +270,7 @@ namespace GarlaRex
 		public int update(IEntity _objeto, Int64 idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return updateS((TipoDocumento)_objeto, filtro, conexion, out error);
 		}
 		
@@ -278,7 +278,7 @@ namespace GarlaRex
 		public int update(IEntity _objeto, Int64 idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.Igual, idFiltro));
+			filtro.criterios.Add(TipoDocumento.nuevoCriterio(TipoDocumento.Elemento.Id_TipoDocumento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return updateS((TipoDocumento)_objeto, filtro, conexion, transaccion, out error);
 		}
 		

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Models;
 using Npgsql;
 using Xunit;
@@ -27,7 +28,8 @@ namespace GarlaRex.Tests
 
 		/// <summary>
 		/// Creates uno and dos, lists them with the filter (whole and a page of one row), reads uno
-		/// by id, updates it by id with cambio, deletes dos by id, and returns uno as it is read back.
+		/// by id, updates it by id with cambio, deletes dos by id, and checks that uno reads back with
+		/// each column as created, or as cambio set it where cambio flags the column.
 		/// </summary>
 		public static T Crud<T>(IDALC dalc, T uno, T dos, Filtro filtro, Func<T, long?> id, T cambio) where T : IEntity
 		{
@@ -48,7 +50,13 @@ namespace GarlaRex.Tests
 			Assert.Equal("", error);
 			Assert.Equal(1, dalc.delete(idDos, cx, out error));
 			Assert.Null(dalc.getElement(idDos, cx, out error));
-			return (T)dalc.getElement(idUno, cx, out error);
+			T leido = (T)dalc.getElement(idUno, cx, out error);
+			foreach (PropertyInfo columna in typeof(T).GetProperties().Where(x => !x.Name.StartsWith("Id_")))
+			{
+				bool cambiada = (bool)typeof(T).GetField("bSet" + columna.Name).GetValue(cambio);
+				Assert.Equal(columna.GetValue(cambiada ? cambio : uno), columna.GetValue(leido));
+			}
+			return leido;
 		}
 	}
 }
