@@ -304,7 +304,7 @@ namespace GarlaRex
 
         {
 
-            return DetalleFacturaDALC.getElementS(new Filtro() { criterios = { DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.Igual, idFiltro) } }, conexion, null, out error);
+            return DetalleFacturaDALC.getElementS(new Filtro() { criterios = { DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } }, conexion, null, out error);
 
         }
 
@@ -442,7 +442,7 @@ namespace GarlaRex
 
         {
 
-            return DetalleFacturaDALC.deleteS(new Filtro() { criterios = { DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.Igual, idFiltro) } }, conexion, out error);
+            return DetalleFacturaDALC.deleteS(new Filtro() { criterios = { DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } }, conexion, out error);
 
         }
 
@@ -466,7 +466,7 @@ namespace GarlaRex
 
         {
 
-            return DetalleFacturaDALC.deleteS(new Filtro() { criterios = { DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.Igual, idFiltro) } }, conexion, transaccion, out error);
+            return DetalleFacturaDALC.deleteS(new Filtro() { criterios = { DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } }, conexion, transaccion, out error);
 
         }
 
@@ -550,7 +550,7 @@ namespace GarlaRex
 
                 if (!String.IsNullOrEmpty(filtro.criterioAvanzado))
 
-                    filtroLocal = " And " + filtro.criterioAvanzado;
+                    filtroLocal = " And " + filtro.criterioAvanzado + filtroLocal;
 
                 else if (filtroLocal != String.Empty)
 
@@ -634,7 +634,7 @@ namespace GarlaRex
 
                 if (!String.IsNullOrEmpty(filtro.criterioAvanzado))
 
-                    filtroLocal = " And " + filtro.criterioAvanzado;
+                    filtroLocal = " And " + filtro.criterioAvanzado + filtroLocal;
 
                 else if (filtroLocal != String.Empty)
 
@@ -754,7 +754,7 @@ namespace GarlaRex
 
             Filtro filtro = new Filtro();
 
-            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 
             return DetalleFacturaDALC.updateS((DetalleFactura)_objeto, filtro, conexion, out error);
 
@@ -784,7 +784,7 @@ namespace GarlaRex
 
             Filtro filtro = new Filtro();
 
-            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(DetalleFactura.nuevoCriterio(DetalleFactura.Elemento.Id_DetalleFactura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 
             return DetalleFacturaDALC.updateS((DetalleFactura)_objeto, filtro, conexion, transaccion, out error);
 

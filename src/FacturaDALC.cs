@@ -130,7 +130,7 @@ namespace GarlaRex
             {
                 criterios =
                 {
-                    Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro)
+                    Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro)
                 }
             };
             return getElementS(filtro, conexion, null, out error);
@@ -198,7 +198,7 @@ namespace GarlaRex
             {
                 criterios =
                 {
-                    Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro)
+                    Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro)
                 }
             };
             return deleteS(filtro, conexion, out error);
@@ -210,7 +210,7 @@ namespace GarlaRex
             {
                 criterios =
                 {
-                    Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro)
+                    Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro)
                 }
             };
             return deleteS(filtro, conexion, transaccion, out error);
@@ -240,7 +240,7 @@ namespace GarlaRex
 
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                 {
-                    strWhere = " And " + filtro.criterioAvanzado;
+                    strWhere = " And " + filtro.criterioAvanzado + strWhere;
                 }
                 else if (strWhere != string.Empty)
                 {
@@ -279,7 +279,7 @@ namespace GarlaRex
 
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                 {
-                    strWhere = " And " + filtro.criterioAvanzado;
+                    strWhere = " And " + filtro.criterioAvanzado + strWhere;
                 }
                 else if (strWhere != string.Empty)
                 {
@@ -322,14 +322,14 @@ namespace GarlaRex
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((Factura)_objeto, filtro, conexion, out error);
         }
 
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(Factura.nuevoCriterio(Factura.Elemento.Id_Factura, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((Factura)_objeto, filtro, conexion, transaccion, out error);
         }
 

@@ -90,7 +90,7 @@ public IEntity getElement(Filtro filtro, NpgsqlConnection conexion, out string e
 public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
         { 
            Filtro filtro = new Filtro();
- filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.Equals, idFiltro));
+ filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
            return getElementS(filtro, conexion, null, out error);
         }
 public static FacturaDevolucion getElementS(Filtro filtro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
@@ -130,13 +130,13 @@ public static FacturaDevolucion getElementS(Filtro filtro, NpgsqlConnection cone
 public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
         { 
             Filtro filtro = new Filtro();
- filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.Equals, idFiltro));
+ filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return deleteS(filtro, conexion, out error);
         }
 public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         { 
             Filtro filtro = new Filtro();
- filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.Equals, idFiltro));
+ filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return deleteS(filtro, conexion, transaccion, out error);
         }
 public int delete(Filtro filtro, NpgsqlConnection conexion, out string error)
@@ -157,7 +157,7 @@ public static int deleteS(Filtro filtro, NpgsqlConnection conexion, out string e
                     AddWhereParameter(parametros, criterio, ref strWhereClausule);
 
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    strWhereClausule = " And " + filtro.criterioAvanzado;
+                    strWhereClausule = " And " + filtro.criterioAvanzado + strWhereClausule;
                 else if (strWhereClausule != string.Empty)
                     strWhereClausule = " And " + strWhereClausule.Substring(4);
             }
@@ -188,7 +188,7 @@ public static int deleteS(Filtro filtro, NpgsqlConnection conexion, out string e
                     AddWhereParameter(parametros, criterio, ref strWhereClausule);
 
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    strWhereClausule = " And " + filtro.criterioAvanzado;
+                    strWhereClausule = " And " + filtro.criterioAvanzado + strWhereClausule;
                 else if (strWhereClausule != string.Empty)
                     strWhereClausule = " And " + strWhereClausule.Substring(4);
             }
@@ -220,13 +220,13 @@ public int update(IEntity _objeto, Filtro filtro, NpgsqlConnection conexion, Npg
 public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         { 
             Filtro filtro = new Filtro();
- filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.Equals, idFiltro));
+ filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((FacturaDevolucion) _objeto, filtro, conexion, out error);
         }
 public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         { 
             Filtro filtro = new Filtro();
- filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.Equals, idFiltro));
+ filtro.criterios.Add(FacturaDevolucion.nuevoCriterio(FacturaDevolucion.Elemento.Id_FacturaDevolucion, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((FacturaDevolucion) _objeto, filtro, conexion, transaccion, out error);
         }
 public static int updateS(FacturaDevolucion objeto, Filtro filtro, NpgsqlConnection conexion, out string error)

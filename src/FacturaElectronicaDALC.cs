@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Npgsql;
+using Models;
  
 namespace GarlaRex
 {
@@ -124,7 +125,7 @@ namespace GarlaRex
         }
         public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
         {
-            return getElementS(new Filtro() { criterios = { FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro) } }, conexion, null, out error);
+            return getElementS(new Filtro() { criterios = { FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } }, conexion, null, out error);
         }
 
         /// <summary>
@@ -183,11 +184,11 @@ namespace GarlaRex
         /// <returns>Cantidad de registros eliminados</returns>
         public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
         {
-            return deleteS(new Filtro() { criterios = { FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro) } }, conexion, out error);
+            return deleteS(new Filtro() { criterios = { FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } }, conexion, out error);
         }
         public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
-            return deleteS(new Filtro() { criterios = { FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro) } }, conexion, transaccion, out error);
+            return deleteS(new Filtro() { criterios = { FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) } }, conexion, transaccion, out error);
         }
         public int delete(Filtro filtro, NpgsqlConnection conexion, out string error)
         {
@@ -214,7 +215,7 @@ namespace GarlaRex
                 foreach (Criterio criterio in filtro.criterios)
                     AddWhereParameter(parametros, criterio, ref filtroCriterios);
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    filtroCriterios = " And " + filtro.criterioAvanzado;
+                    filtroCriterios = " And " + filtro.criterioAvanzado + filtroCriterios;
                 else if (filtroCriterios != string.Empty)
                     filtroCriterios = " And " + filtroCriterios.Substring(4);
             }
@@ -246,7 +247,7 @@ namespace GarlaRex
                 foreach (Criterio criterio in filtro.criterios)
                     AddWhereParameter(parametros, criterio, ref filtroCriterios);
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
-                    filtroCriterios = " And " + filtro.criterioAvanzado;
+                    filtroCriterios = " And " + filtro.criterioAvanzado + filtroCriterios;
                 else if (filtroCriterios != string.Empty)
                     filtroCriterios = " And " + filtroCriterios.Substring(4);
             }
@@ -291,13 +292,13 @@ namespace GarlaRex
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((FacturaElectronica)_objeto, filtro, conexion, out error);
         }
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(FacturaElectronica.nuevoCriterio(FacturaElectronica.Elemento.Id_FacturaElectronica, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((FacturaElectronica)_objeto, filtro, conexion, transaccion, out error);
         }
 

@@ -116,7 +116,7 @@ namespace GarlaRex
 		{
             Filtro filtro = new Filtro()
             {
-                criterios = { FacturaImpuesto.nuevoCriterio(FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.Igual, idFiltro) },
+                criterios = { FacturaImpuesto.nuevoCriterio(FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro) },
             };
 			return getElementS(filtro, conexion, null, out error);
 		}
@@ -173,7 +173,7 @@ namespace GarlaRex
 		{
 			Filtro filtro = new Filtro()
 			{
-				criterios = {FacturaImpuesto.nuevoCriterio( FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.Igual, idFiltro ) },
+				criterios = {FacturaImpuesto.nuevoCriterio( FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro ) },
 			};
 			return deleteS(filtro, conexion, out error);
 		}
@@ -181,7 +181,7 @@ namespace GarlaRex
 		{
 			Filtro filtro = new Filtro()
 			{
-				criterios = {FacturaImpuesto.nuevoCriterio( FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.Igual, idFiltro ) },
+				criterios = {FacturaImpuesto.nuevoCriterio( FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro ) },
 			};
 			return deleteS(filtro, conexion,transaccion, out error);
 		}
@@ -211,7 +211,7 @@ namespace GarlaRex
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					where = " And " + filtro.criterioAvanzado;
+					where = " And " + filtro.criterioAvanzado + where;
 				}
 				else
 					if (where != string.Empty)
@@ -252,7 +252,7 @@ namespace GarlaRex
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					where = " And " + filtro.criterioAvanzado;
+					where = " And " + filtro.criterioAvanzado + where;
 				}
 				else
 					if (where != string.Empty)
@@ -292,13 +292,13 @@ namespace GarlaRex
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out String error)
 		{
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaImpuesto.nuevoCriterio(FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(FacturaImpuesto.nuevoCriterio(FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return updateS((FacturaImpuesto)_objeto, filtro, conexion, out error);
 		}
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
 		{
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaImpuesto.nuevoCriterio(FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(FacturaImpuesto.nuevoCriterio(FacturaImpuesto.Elemento.Id_FacturaImpuesto, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return updateS((FacturaImpuesto)_objeto, filtro, conexion,transaccion, out error);
 		}
 		public static int updateS(FacturaImpuesto objeto, Filtro filtro, NpgsqlConnection conexion, out String error)
