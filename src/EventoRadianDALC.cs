@@ -4,6 +4,7 @@ using System.Collections;
 using System.Data;
 using System.Data.Common;
 using Npgsql;
+using Models;
 namespace GarlaRex
 {
 	public class EventoRadianDALC : BaseDALC, IDALC
@@ -124,7 +125,7 @@ namespace GarlaRex
 		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             return getElementS(new Filtro() { criterios = {
-            EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.Igual,idFiltro)
+            EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro)
             }
             }, conexion, null, out error);
         }
@@ -179,14 +180,14 @@ namespace GarlaRex
 		public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             return deleteS(new Filtro() { criterios = {
-            EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.Igual,idFiltro)
+            EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro)
             }
             }, conexion, out error);
         }
         public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             return deleteS(new Filtro() { criterios = {
-            EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.Igual,idFiltro)
+            EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro)
             }
             }, conexion, transaccion, out error);
         }
@@ -211,7 +212,7 @@ namespace GarlaRex
                 }
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                 {
-                    strWhere = " And " + filtro.criterioAvanzado;
+                    strWhere = " And " + filtro.criterioAvanzado + strWhere;
                 }
                 else if (strWhere != string.Empty)
                 {
@@ -249,7 +250,7 @@ namespace GarlaRex
                 }
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                 {
-                    strWhere = " And " + filtro.criterioAvanzado;
+                    strWhere = " And " + filtro.criterioAvanzado + strWhere;
                 }
                 else if (strWhere != string.Empty)
                 {
@@ -286,13 +287,13 @@ namespace GarlaRex
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.Igual,idFiltro));
+            filtro.criterios.Add(EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro));
             return updateS(((EventoRadian)_objeto), filtro, conexion, out error);
         }
         public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.Igual,idFiltro));
+            filtro.criterios.Add(EventoRadian.nuevoCriterio(EventoRadian.Elemento.Id_EventoRadian,Criterio.EOperadorBinario.EQUIVALENTE,idFiltro));
             return updateS(((EventoRadian)_objeto), filtro, conexion, transaccion, out error);
         }
         public static int updateS(EventoRadian objeto, Filtro filtro, NpgsqlConnection conexion, out string error)
@@ -304,15 +305,15 @@ namespace GarlaRex
             if (objeto != null)
             {
                 if (objeto.bSetCodigoEmpresa)
-                	AddUpdateParameter(parametros,@"""CodigoEmpresa""", objeto.CodigoEmpresa, ref strSet);
+                	AddUpdateParameter(parametros,"CodigoEmpresa", objeto.CodigoEmpresa, ref strSet);
                 if (objeto.bSetCodigoEventoRadian)
-                	AddUpdateParameter(parametros,@"""CodigoEventoRadian""", objeto.CodigoEventoRadian, ref strSet);
+                	AddUpdateParameter(parametros,"CodigoEventoRadian", objeto.CodigoEventoRadian, ref strSet);
                 if (objeto.bSetNombreEventoRadian)
-                	AddUpdateParameter(parametros,@"""NombreEventoRadian""", objeto.NombreEventoRadian, ref strSet);
+                	AddUpdateParameter(parametros,"NombreEventoRadian", objeto.NombreEventoRadian, ref strSet);
                 if (objeto.bSetUsuario)
-                	AddUpdateParameter(parametros,@"""Usuario""", objeto.Usuario, ref strSet);
+                	AddUpdateParameter(parametros,"Usuario", objeto.Usuario, ref strSet);
                 if (objeto.bSetEstado)
-                	AddUpdateParameter(parametros,@"""Estado""", objeto.Estado, ref strSet);
+                	AddUpdateParameter(parametros,"Estado", objeto.Estado, ref strSet);
             }
             if (filtro != null)
             {
@@ -353,15 +354,15 @@ namespace GarlaRex
             if (objeto != null)
             {
                 if (objeto.bSetCodigoEmpresa)
-                    AddUpdateParameter(parametros, @"""CodigoEmpresa""", objeto.CodigoEmpresa, ref strSet);
+                    AddUpdateParameter(parametros, "CodigoEmpresa", objeto.CodigoEmpresa, ref strSet);
                 if (objeto.bSetCodigoEventoRadian)
-                    AddUpdateParameter(parametros, @"""CodigoEventoRadian""", objeto.CodigoEventoRadian, ref strSet);
+                    AddUpdateParameter(parametros, "CodigoEventoRadian", objeto.CodigoEventoRadian, ref strSet);
                 if (objeto.bSetNombreEventoRadian)
-                    AddUpdateParameter(parametros, @"""NombreEventoRadian""", objeto.NombreEventoRadian, ref strSet);
+                    AddUpdateParameter(parametros, "NombreEventoRadian", objeto.NombreEventoRadian, ref strSet);
                 if (objeto.bSetUsuario)
-                    AddUpdateParameter(parametros, @"""Usuario""", objeto.Usuario, ref strSet);
+                    AddUpdateParameter(parametros, "Usuario", objeto.Usuario, ref strSet);
                 if (objeto.bSetEstado)
-                    AddUpdateParameter(parametros, @"""Estado""", objeto.Estado, ref strSet);
+                    AddUpdateParameter(parametros, "Estado", objeto.Estado, ref strSet);
             }
             if (filtro != null)
             {

@@ -1,4 +1,5 @@
 using Npgsql;
+using Models;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -109,7 +110,7 @@ namespace GarlaRex
 		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Filtro filtro = new Filtro();
-			filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.ID, Criterio.EOperadorBinario.igual, idFiltro));
+			filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return getElementS(filtro,  conexion, null, out error );
 		}
 
@@ -163,14 +164,14 @@ namespace GarlaRex
         public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.ID, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return deleteS(filtro, conexion, out error);
         }
 
         public int delete(long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.ID, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return deleteS(filtro, conexion, transaccion, out error);
         }
 
@@ -196,7 +197,7 @@ namespace GarlaRex
                 }
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                 {
-                    csWhere = " And " + filtro.criterioAvanzado;
+                    csWhere = " And " + filtro.criterioAvanzado + csWhere;
                 }
                 else
                 {
@@ -235,7 +236,7 @@ namespace GarlaRex
                 }
                 if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
                 {
-                    csWhere = " And " + filtro.criterioAvanzado;
+                    csWhere = " And " + filtro.criterioAvanzado + csWhere;
                 }
                 else
                 {
@@ -275,14 +276,14 @@ namespace GarlaRex
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.ID, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((FacturaEvento)_objeto, filtro, conexion, out error);
         }
 
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.ID, Criterio.EOperadorBinario.igual, idFiltro));
+            filtro.criterios.Add(FacturaEvento.nuevoCriterio(FacturaEvento.Elemento.Id_FacturaEvento, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((FacturaEvento)_objeto, filtro, conexion, transaccion, out error);
         }
         public static int updateS(FacturaEvento objeto, Filtro filtro, NpgsqlConnection conexion, out string error)

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Npgsql;
+using Models;
 
 namespace GarlaRex
 {
@@ -135,7 +136,7 @@ namespace GarlaRex
         public IEntity getElement(Int64 idFiltro, NpgsqlConnection conexion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return getElementS(filtro, conexion, null, out error);
         }
         /// <summary>
@@ -189,7 +190,7 @@ namespace GarlaRex
         public Int32 delete(Int64 idFiltro, NpgsqlConnection conexion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return deleteS(filtro, conexion, out error);
         }
         /// <summary>
@@ -200,7 +201,7 @@ namespace GarlaRex
         public Int32 delete(Int64 idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return deleteS(filtro, conexion, transaccion, out error);
         }
 
@@ -238,7 +239,7 @@ namespace GarlaRex
                 foreach (Criterio item in filtro.criterios)
                     AddWhereParameter(ht, item, ref strwhere);
                 if (!String.IsNullOrEmpty(filtro.criterioAvanzado))
-                    strwhere = " And " + filtro.criterioAvanzado;
+                    strwhere = " And " + filtro.criterioAvanzado + strwhere;
                 else
                     if (strwhere != String.Empty)
                     strwhere = " And " + strwhere.Substring(4);
@@ -274,7 +275,7 @@ namespace GarlaRex
                 foreach (Criterio item in filtro.criterios)
                     AddWhereParameter(ht, item, ref strwhere);
                 if (!String.IsNullOrEmpty(filtro.criterioAvanzado))
-                    strwhere = " And " + filtro.criterioAvanzado;
+                    strwhere = " And " + filtro.criterioAvanzado + strwhere;
                 else
                     if (strwhere != String.Empty)
                     strwhere = " And " + strwhere.Substring(4);
@@ -327,7 +328,7 @@ namespace GarlaRex
         public Int32 update(IEntity _objeto, Int64 idFiltro, NpgsqlConnection conexion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((ReclamoRadian)_objeto, filtro, conexion, out error);
         }
         /// <summary>
@@ -339,7 +340,7 @@ namespace GarlaRex
         public Int32 update(IEntity _objeto, Int64 idFiltro, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out String error)
         {
             Filtro filtro = new Filtro();
-            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.Igual, idFiltro));
+            filtro.criterios.Add(ReclamoRadian.nuevoCriterio(ReclamoRadian.Elemento.Id_ReclamoRadian, Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
             return updateS((ReclamoRadian)_objeto, filtro, conexion, transaccion, out error);
         }
 
