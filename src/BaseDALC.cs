@@ -26,7 +26,7 @@ namespace GarlaRex
         /// Appends one " AND ..." condition to sql for each criterion, so the caller's SQL must
         /// already contain a WHERE clause, typically WHERE 1=1, for the result to be valid.
         /// </summary>
-        protected static void AddWhereParameter(Hashtable parameters, Criterio criterio, ref string sql)
+        protected static void AddWhereParameter(IDictionary parameters, Criterio criterio, ref string sql)
         {
             // Unary criteria add only text and never a parameter. The element text is always
             // concatenated straight into the SQL, so it must be a column expression and never a
@@ -102,7 +102,7 @@ namespace GarlaRex
         /// being bound, so no parameter is added for it. The parameter name is the bare column
         /// name, which AddWhereParameter avoids through its "W" suffix.
         /// </summary>
-        protected static void AddUpdateParameter(Hashtable parameters, string name, object value, ref string sql)
+        protected static void AddUpdateParameter(IDictionary parameters, string name, object value, ref string sql)
         {
             if (value == null)
             {
@@ -119,7 +119,7 @@ namespace GarlaRex
         /// A null value is bound as DBNull.Value because a parameter holding a plain null would not
         /// be sent as SQL NULL. The name must still be unique in the table.
         /// </summary>
-        protected static void AddInsertParameter(Hashtable parameters, string name, object value)
+        protected static void AddInsertParameter(IDictionary parameters, string name, object value)
         {
             if (value != null)
                 parameters.Add(name, value);
@@ -312,7 +312,7 @@ namespace GarlaRex
         /// <param name="conexion">conexion de la base de datos</param>
         /// <param name="error">Errores de ejecucion de consulta</param>
         /// <returns>datatable poblado o null</returns>
-        protected static DataTable GetDataTable(string sql, Hashtable parameters, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+        protected static DataTable GetDataTable(string sql, IDictionary parameters, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
         {
             error = string.Empty;
             if (conexion == null)
@@ -395,7 +395,7 @@ namespace GarlaRex
         /// <param name="conexion">conexion de la base de datos</param>
         /// <param name="error">Errores de ejecucion de consulta</param>
         /// <returns>datatable poblado o null</returns>
-        protected static DataTable GetDataTable(string sql, Hashtable parameters, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
+        protected static DataTable GetDataTable(string sql, IDictionary parameters, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             error = string.Empty;
             if (conexion == null)
@@ -461,7 +461,7 @@ namespace GarlaRex
         /// <param name="conexion">conexión a la base de datos</param>
         /// <param name="error">Errores de ejecucion de comando</param>
         /// <returns>-1 si hubo un error al ejecutar o si no se modifico nada</returns>
-        protected static int ExecuteNonQuery(string sql, Hashtable parameters, NpgsqlConnection conexion, out string error)
+        protected static int ExecuteNonQuery(string sql, IDictionary parameters, NpgsqlConnection conexion, out string error)
         {
             error = string.Empty;
             if (conexion == null)
@@ -523,7 +523,7 @@ namespace GarlaRex
         /// <param name="conexion">conexión a la base de datos</param>
         /// <param name="error">Errores de ejecucion de comando</param>
         /// <returns>-1 si hubo un error al ejecutar o si no se modifico nada</returns>
-        protected static int ExecuteNonQuery(string sql, Hashtable parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
+        protected static int ExecuteNonQuery(string sql, IDictionary parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             error = string.Empty;
             if (conexion == null)
@@ -576,7 +576,7 @@ namespace GarlaRex
         /// <param name="conexion">conexión a la base de datos</param>
         /// <param name="error">Errores de ejecucion de comando</param>
         /// <returns>-1 si hubo un error al ejecutar o si no se modifico nada</returns>
-        protected static long ExecuteNonQueryIdentity(string sql, Hashtable parameters, NpgsqlConnection conexion, out string error)
+        protected static long ExecuteNonQueryIdentity(string sql, IDictionary parameters, NpgsqlConnection conexion, out string error)
         {
             error = string.Empty;
             if (conexion == null)
@@ -630,7 +630,7 @@ namespace GarlaRex
         /// <param name="conexion">conexión a la base de datos</param>
         /// <param name="error">Errores de ejecucion de comando</param>
         /// <returns>-1 si hubo un error al ejecutar o si no se modifico nada</returns>
-        protected static long ExecuteNonQueryIdentity(string sql, Hashtable parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
+        protected static long ExecuteNonQueryIdentity(string sql, IDictionary parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             error = string.Empty;
             if (conexion == null)
@@ -680,7 +680,7 @@ namespace GarlaRex
         /// <param name="conexion">conexión a la base de datos</param>
         /// <param name="error">Errores de ejecucion de comando</param>
         /// <returns>null si no existe 1 columna en 1 registro de lo contrario devuelve el registro</returns>
-        protected static object ExecuteScalar(string sql, Hashtable parameters, NpgsqlConnection conexion, out string error)
+        protected static object ExecuteScalar(string sql, IDictionary parameters, NpgsqlConnection conexion, out string error)
         {
             error = string.Empty;
             if (conexion == null)
@@ -730,7 +730,7 @@ namespace GarlaRex
         /// <param name="conexion">conexión a la base de datos</param>
         /// <param name="error">Errores de ejecucion de comando</param>
         /// <returns>null si no existe 1 columna en 1 registro de lo contrario devuelve el registro</returns>
-        protected static object ExecuteScalar(string sql, Hashtable parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
+        protected static object ExecuteScalar(string sql, IDictionary parameters, NpgsqlConnection conexion, NpgsqlTransaction transaccion, out string error)
         {
             error = string.Empty;
             if (conexion == null)

@@ -2,30 +2,30 @@ using System;
 using System.Data;
 using System.Collections;
 using Npgsql;
-using Modelo;
+using Models;
 
 namespace GarlaRex
 {
 	public class ListaDALC : BaseDALC, IDALC
 	{
-		public System.Collections.IList getList(Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public System.Collections.IList getList(Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			return (IList)ListaDALC.getListS(filtro, paginaInicial, registrosPagina, conexion, out error);
 		}
 
-		public static System.Collections.Generic.List<Modelo.Lista> getListS(Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public static System.Collections.Generic.List<Models.Lista> getListS(Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado;
+					text = " Where " + filtro.criterioAvanzado + text;
 				}
 				else if (text != string.Empty)
 				{
@@ -35,10 +35,10 @@ namespace GarlaRex
 			string query = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + text;
 			try
 			{
-				System.Collections.Generic.List<Modelo.Lista> list = new System.Collections.Generic.List<Modelo.Lista>();
+				System.Collections.Generic.List<Models.Lista> list = new System.Collections.Generic.List<Models.Lista>();
 				foreach (DataRow row in BaseDALC.GetDataTable(query, (IDictionary)hashtable, paginaInicial, registrosPagina, conexion, out error).Rows)
 				{
-					list.Add(Modelo.Lista.getObject(row));
+					list.Add(Models.Lista.getObject(row));
 				}
 				error = string.Empty;
 				return list;
@@ -75,13 +75,13 @@ namespace GarlaRex
 			}
 		}
 
-		public static DataTable getListDS(string Tabla, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public static DataTable getListDS(string Tabla, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -106,13 +106,13 @@ namespace GarlaRex
 				return null;
 			}
 		}
-		public static DataTable getListDSC(string Tabla, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public static DataTable getListDSC(string Tabla, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -137,13 +137,13 @@ namespace GarlaRex
 			}
 		}
 
-		public static DataTable getListCDS(string Tabla, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public static DataTable getListCDS(string Tabla, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -169,13 +169,13 @@ namespace GarlaRex
 			}
 		}
 
-		public static DataTable getListEmpresaDS(string Tabla, string CodigoEmpresa, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public static DataTable getListEmpresaDS(string Tabla, string CodigoEmpresa, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -241,13 +241,13 @@ namespace GarlaRex
 			}
 		}
 
-		public static DataTable getListDS(string Tabla, string campos, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public static DataTable getListDS(string Tabla, string campos, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -295,7 +295,7 @@ namespace GarlaRex
 			}
 		}
 
-		public IEntity getElement(Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public IEntity getElement(Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			return ListaDALC.getElementS(filtro, conexion, out error);
 		}
@@ -310,22 +310,22 @@ namespace GarlaRex
 		public IEntity getElement(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			return ListaDALC.getElementS(
-				new Modelo.Filtro
+				new Models.Filtro
 				{
 					criterios =
 						 {
-							 Modelo.Lista.nuevoCriterio(Modelo.Lista.Elemento.Id_Lista, Modelo.Criterio.EOperadorBinario.Igual, (object)idFiltro)
+							 Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, (object)idFiltro)
 						 }
 				}, conexion, out error);
 		}
 
-		public static Modelo.Lista getElementS(Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public static Models.Lista getElementS(Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -345,39 +345,39 @@ namespace GarlaRex
 				DataTable dataTable = BaseDALC.GetDataTable(query, (IDictionary)hashtable, 0, 0, conexion, out error);
 				if (dataTable != null && dataTable.Rows.Count == 1)
 				{
-					return Modelo.Lista.getObject(dataTable.Rows[0]);
+					return Models.Lista.getObject(dataTable.Rows[0]);
 				}
-				return (Modelo.Lista)null;
+				return (Models.Lista)null;
 			}
 			catch (Exception ex)
 			{
 				error = ex.Message;
-				return (Modelo.Lista)null;
+				return (Models.Lista)null;
 			}
 		}
 		public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
 		{
-			return ListaDALC.deleteS(new Modelo.Filtro
+			return ListaDALC.deleteS(new Models.Filtro
 			{
 				criterios =
 				{
-					Modelo.Lista.nuevoCriterio(Modelo.Lista.Elemento.Id_Lista, Modelo.Criterio.EOperadorBinario.Igual, (object)idFiltro)
+					Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, (object)idFiltro)
 				}
 			}, conexion, out error);
 		}
 
-		public int delete(Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public int delete(Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			return ListaDALC.deleteS(filtro, conexion, out error);
 		}
 
-		public static int deleteS(Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public static int deleteS(Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -407,19 +407,19 @@ namespace GarlaRex
 			}
 		}
 
-		public int update(IEntity _objeto, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public int update(IEntity _objeto, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
-			return ListaDALC.updateS((Modelo.Lista)_objeto, filtro, conexion, out error);
+			return ListaDALC.updateS((Models.Lista)_objeto, filtro, conexion, out error);
 		}
 
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
 		{
-			Modelo.Filtro filtro = new Modelo.Filtro();
-			filtro.criterios.Add(Modelo.Lista.nuevoCriterio(Modelo.Lista.Elemento.Id_Lista, Modelo.Criterio.EOperadorBinario.Igual, (object)idFiltro));
-			return ListaDALC.updateS((Modelo.Lista)_objeto, filtro, conexion, out error);
+			Models.Filtro filtro = new Models.Filtro();
+			filtro.criterios.Add(Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, (object)idFiltro));
+			return ListaDALC.updateS((Models.Lista)_objeto, filtro, conexion, out error);
 		}
 
-		public static int updateS(Modelo.Lista objeto, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public static int updateS(Models.Lista objeto, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
@@ -453,7 +453,7 @@ namespace GarlaRex
 			}
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text2);
 				}
@@ -473,7 +473,7 @@ namespace GarlaRex
 			}
 			try
 			{
-				return BaseDALC.ExecuteNonQuery("Update Lista Set " + text.Substring(1) + text2, (IDictionary)hashtable, conexion, out error);
+				return BaseDALC.ExecuteNonQuery("Update Lista Set " + text.Substring(1).Replace("\"", "") + text2, (IDictionary)hashtable, conexion, out error);
 			}
 			catch (Exception ex)
 			{
@@ -484,7 +484,7 @@ namespace GarlaRex
 
 		public long create(IEntity _objeto, NpgsqlConnection conexion, out string error)
 		{
-			return ListaDALC.createS((Modelo.Lista)_objeto, conexion, out error);
+			return ListaDALC.createS((Models.Lista)_objeto, conexion, out error);
 		}
 
 		/// <summary>
@@ -494,7 +494,7 @@ namespace GarlaRex
 		/// <param name="conexion">Conexión a la base de datos</param>
 		/// <param name="error">Error generado por la excepción</param>
 		/// <returns>Identificador del objeto si es auto incrementable, o una bandera en caso contrario</returns>
-		public static long createS(Modelo.Lista objeto, NpgsqlConnection conexion, out string error)
+		public static long createS(Models.Lista objeto, NpgsqlConnection conexion, out string error)
 		{
 			if (objeto == null)
 			{
@@ -524,13 +524,13 @@ namespace GarlaRex
 			}
 		}
 
-		public static DataTable getListCDSEmpresa(string Tabla, string CodigoEmpresa, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public static DataTable getListCDSEmpresa(string Tabla, string CodigoEmpresa, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -614,13 +614,13 @@ namespace GarlaRex
 		/// <param name="conexion">Conexión a la base de datos</param>
 		/// <param name="error">Error generado por la excepción</param>
 		/// <returns>Tabla de datos según lo filtrado</returns>
-		public static DataTable getListEmpresaDS(string strtabla, string CodigoEmpresa, string campos, Modelo.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
+		public static DataTable getListEmpresaDS(string strtabla, string CodigoEmpresa, string campos, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -714,19 +714,19 @@ namespace GarlaRex
 			}
 		}
 
-		public static string GetMaxCampoString(string Tabla, string Campo, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public static string GetMaxCampoString(string Tabla, string Campo, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado;
+					text = " Where " + filtro.criterioAvanzado + text;
 				}
 				else if (text != string.Empty)
 				{
@@ -745,13 +745,13 @@ namespace GarlaRex
 			}
 		}
 
-		public static long GetMinCampo(string Tabla, string Campo, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public static long GetMinCampo(string Tabla, string Campo, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
@@ -793,14 +793,14 @@ namespace GarlaRex
 			}
 		}
 
-		public static string GetPalabraReservadaFormato(string Tabla, string Campo, Modelo.Filtro filtro, NpgsqlConnection conexion, out string error)
+		public static string GetPalabraReservadaFormato(string Tabla, string Campo, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			string res = "";
 			Hashtable hashtable = new Hashtable();
 			string text = string.Empty;
 			if (filtro != null)
 			{
-				foreach (Modelo.Criterio item in filtro.criterios)
+				foreach (Models.Criterio item in filtro.criterios)
 				{
 					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
 				}
