@@ -13,10 +13,11 @@ fi
 
 # initdb refuses root: run the server as the postgres user.
 AS=()
-[ "$(id -u)" = 0 ] && AS=(runuser -u postgres --)
-
 DATA=$(mktemp -d)
-[ "$(id -u)" = 0 ] && chown postgres "$DATA"
+if [ "$(id -u)" = 0 ]; then
+    AS=(runuser -u postgres --)
+    chown postgres "$DATA"
+fi
 PORT=55432
 while (echo > /dev/tcp/127.0.0.1/$PORT) 2>/dev/null; do PORT=$((PORT + 1)); done
 

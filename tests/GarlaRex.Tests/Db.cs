@@ -31,7 +31,7 @@ namespace GarlaRex.Tests
 		/// by id, updates it by id with cambio, deletes dos by id, and checks that uno reads back with
 		/// each column as created, or as cambio set it where cambio flags the column.
 		/// </summary>
-		public static T Crud<T>(IDALC dalc, T uno, T dos, Filtro filtro, Func<T, long?> id, T cambio) where T : IEntity
+		public static void Crud<T>(IDALC dalc, T uno, T dos, Filtro filtro, Func<T, long?> id, T cambio) where T : IEntity
 		{
 			string error;
 			using NpgsqlConnection cx = Conexion();
@@ -56,7 +56,6 @@ namespace GarlaRex.Tests
 				bool cambiada = (bool)typeof(T).GetField("bSet" + columna.Name).GetValue(cambio);
 				Assert.Equal(columna.GetValue(cambiada ? cambio : uno), columna.GetValue(leido));
 			}
-			return leido;
 		}
 	}
 }
