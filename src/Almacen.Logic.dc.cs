@@ -52,6 +52,7 @@ namespace GarlaRex
         else
           contenidoDS = GetDataTable(query, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
 
+        if (contenidoDS == null) return null;
         foreach (DataRow dr in contenidoDS.Rows)
         {
           listaPrincipal.Add(Almacen.getObject(dr));
@@ -592,7 +593,7 @@ namespace GarlaRex
 
       try
       {
-        if (objeto.Id_Almacen.HasValue)
+        if (!objeto.Id_Almacen.HasValue)
         {
           return ExecuteNonQueryIdentity(query, parametros, conexion, out error);
         }
@@ -649,7 +650,7 @@ namespace GarlaRex
 
       try
       {
-        if (objeto.Id_Almacen.HasValue)
+        if (!objeto.Id_Almacen.HasValue)
         {
           return ExecuteNonQueryIdentity(query, parametros, conexion, transaccion, out error);
         }

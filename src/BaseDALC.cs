@@ -194,8 +194,9 @@ namespace GarlaRex
         /// <returns>NpgsqlCommand</returns>
         private static NpgsqlCommand GetCommandForIdentity(string sql, NpgsqlConnection conexion)
         {
+            // The insert returns lastval(): the key it just drew from its identity sequence.
             if (conexion.GetType().ToString() == "Npgsql.NpgsqlConnection")
-                return new NpgsqlCommand(sql, conexion);
+                return new NpgsqlCommand(sql + " RETURNING lastval()", conexion);
             else
                 throw new Exception("Opción no válida.");
         }
@@ -209,7 +210,7 @@ namespace GarlaRex
         private static NpgsqlCommand GetCommandForIdentity(string sql, NpgsqlConnection conexion, NpgsqlTransaction transaccion)
         {
             if (conexion.GetType().ToString() == "Npgsql.NpgsqlConnection")
-                return new NpgsqlCommand(sql, conexion, transaccion);
+                return new NpgsqlCommand(sql + " RETURNING lastval()", conexion, transaccion);
             else
                 throw new Exception("Opción no válida.");
         }
@@ -599,10 +600,8 @@ namespace GarlaRex
                     }
                 }
 
-                // The SQL must return the new key as its first column, for example INSERT ...
-                // RETURNING id. When no row is returned, ExecuteScalar gives null, Convert.ToInt64
-                // turns that into 0, and 0 is returned without an error. A conversion failure
-                // returns -1.
+                // GetCommandForIdentity makes the insert return lastval(), so the scalar is the new
+                // key. A failure returns -1.
                 return Convert.ToInt64(command.ExecuteScalar());
             }
             catch (Exception pEx)

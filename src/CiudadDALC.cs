@@ -59,6 +59,7 @@ namespace GarlaRex
 					tblDatos = GetDataTable(SQL ,htParametros,paginaInicial,registrosPagina,conexion,transaccion, out  error);
 				}
 
+				if (tblDatos == null) return null;
 				foreach(DataRow row in tblDatos.Rows)
 				{
 					Elements.Add(Ciudad.getObject(row));
@@ -404,7 +405,7 @@ namespace GarlaRex
 				}
 			}
 
-			if(String.IsNullOrEmpty(complemento))
+			if(String.IsNullOrEmpty(cambios) || String.IsNullOrEmpty(complemento))
 			{
 				error="No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -494,7 +495,7 @@ namespace GarlaRex
 				}
 			}
 
-			if(String.IsNullOrEmpty(complemento))
+			if(String.IsNullOrEmpty(cambios) || String.IsNullOrEmpty(complemento))
 			{
 				error="No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -550,7 +551,7 @@ namespace GarlaRex
 			
 			try
 			{
-				if (objeto.Id_Ciudad != null)
+				if (objeto.Id_Ciudad == null)
 				{
 					return ExecuteNonQueryIdentity(SQL,htParametros, conexion,out error);
 				}
@@ -594,7 +595,7 @@ namespace GarlaRex
 			
 			try
 			{
-				if (objeto.Id_Ciudad != null)
+				if (objeto.Id_Ciudad == null)
 				{
 					return ExecuteNonQueryIdentity(SQL,htParametros, conexion, transaccion,out error);
 				}

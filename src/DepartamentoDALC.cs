@@ -67,9 +67,8 @@ namespace GarlaRex
                 else
                     data = GetDataTable(consulta, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
 
-                // If GetDataTable hands back null, reading Rows throws. The catch below then
-                // replaces error with the query text, the message and the stack trace, and the
-                // method returns null.
+                // If GetDataTable hands back null, its error stands and the method returns null.
+                if (data == null) return null;
                 foreach (DataRow row in data.Rows)
                     entitys.Add(Departamento.getObject(row));
                 
@@ -499,10 +498,10 @@ namespace GarlaRex
 
             try
             {
-                // An object carrying Id_Departamento goes through ExecuteNonQueryIdentity, and one
-                // without goes through ExecuteNonQuery. In both cases the column list omits
-                // Id_Departamento, so the value is never sent in parametros.
-                if (objeto.Id_Departamento.HasValue)
+                // An object without Id_Departamento goes through ExecuteNonQueryIdentity and gets
+                // the new key, and one carrying it goes through ExecuteNonQuery. In both cases the
+                // column list omits Id_Departamento, so the value is never sent in parametros.
+                if (!objeto.Id_Departamento.HasValue)
                     return ExecuteNonQueryIdentity(consulta, parametros, conexion, out error);
                 else
                 {
@@ -538,7 +537,7 @@ namespace GarlaRex
             AddInsertParameter(parametros, "Estado", objeto.Estado);
             try
             {
-                if (objeto.Id_Departamento.HasValue)
+                if (!objeto.Id_Departamento.HasValue)
                     return ExecuteNonQueryIdentity(consulta, parametros, conexion, transaccion, out error);
                 else
                 {

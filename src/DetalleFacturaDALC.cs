@@ -136,6 +136,7 @@ namespace GarlaRex
 
                 }
 
+                if (resultado == null) return null;
                 foreach (DataRow dr in resultado.Rows)
 
                 {
@@ -1308,7 +1309,7 @@ namespace GarlaRex
 
             {
 
-                if (objeto.Id_DetalleFactura != null)
+                if (objeto.Id_DetalleFactura == null)
 
                 {
 
@@ -1438,7 +1439,7 @@ namespace GarlaRex
 
             {
 
-                if (objeto.Id_DetalleFactura != null)
+                if (objeto.Id_DetalleFactura == null)
 
                 {
 

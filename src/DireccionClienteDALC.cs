@@ -44,6 +44,7 @@ namespace GarlaRex
 					tabla = GetDataTable(sqlCommand, parametros, paginaInicial, registrosPagina, conexion, out error);
 				else
 					tabla = GetDataTable(sqlCommand, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+				if (tabla == null) return null;
 				foreach (DataRow fila in tabla.Rows) {
 					resultado.Add(DireccionCliente.getObject(fila));
 				}
@@ -438,7 +439,7 @@ namespace GarlaRex
 					
 			try
 			{
-				if (objeto.Id_DireccionCliente.HasValue)
+				if (!objeto.Id_DireccionCliente.HasValue)
 					return ExecuteNonQueryIdentity(sqlCommand, parametros, conexion, out error);
 
                 sqlCommand = sqlCommand.Replace("\"Id_DireccionCliente\",", "").Replace("@Id_DireccionCliente,", "");
@@ -480,7 +481,7 @@ namespace GarlaRex
 					
 			try
 			{
-				if (objeto.Id_DireccionCliente.HasValue)
+				if (!objeto.Id_DireccionCliente.HasValue)
 					return ExecuteNonQueryIdentity(sqlCommand, parametros, conexion, transaccion, out error);
 
                 sqlCommand = sqlCommand.Replace("\"Id_DireccionCliente\",", "").Replace("@Id_DireccionCliente,", "");

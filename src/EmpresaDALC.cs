@@ -39,6 +39,7 @@ namespace GarlaRex
 					dtbRetorno = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, out error);
 				else
 					dtbRetorno = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+				if (dtbRetorno == null) return null;
 				foreach(DataRow dtrRegistro in dtbRetorno.Rows)
 					listaRetornar.Add(Empresa.getObject(dtrRegistro));			
 				return listaRetornar;
@@ -382,7 +383,7 @@ namespace GarlaRex
 
 			try
 			{
-				if(objeto.Id_Empresa != null) {return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);}
+				if(objeto.Id_Empresa == null) {return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);}
 				sql = sql.Replace(@"""Id_Empresa"",", "").Replace("@Id_Empresa,", "");
 				return ExecuteNonQuery(sql, parametros, conexion, out error);
 			}
@@ -418,7 +419,7 @@ namespace GarlaRex
 
 			try
 			{
-				if(objeto.Id_Empresa != null) {return ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);}
+				if(objeto.Id_Empresa == null) {return ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);}
 				sql = sql.Replace(@"""Id_Empresa"",", "").Replace("@Id_Empresa,", "");
 				return ExecuteNonQuery(sql, parametros, conexion, transaccion, out error);
 			}

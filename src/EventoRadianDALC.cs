@@ -51,6 +51,7 @@ namespace GarlaRex
                 {
                     dtConsulta = GetDataTable(strQuery, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
                 }
+                if (dtConsulta == null) return null;
                 foreach (DataRow row in dtConsulta.Rows)
                 {
                     lista.Add(EventoRadian.getObject(row));
@@ -330,7 +331,7 @@ namespace GarlaRex
                     strWhere = " Where " + strWhere.Substring(4);
                 }
             }
-            if (string.IsNullOrEmpty(strWhere))
+            if (string.IsNullOrEmpty(strSet) || string.IsNullOrEmpty(strWhere))
             {
                 error = "No se especificaron valores de actualizacion o filtro.";
                 return -1;
@@ -379,7 +380,7 @@ namespace GarlaRex
                     strWhere = " Where " + strWhere.Substring(4);
                 }
             }
-            if (string.IsNullOrEmpty(strWhere))
+            if (string.IsNullOrEmpty(strSet) || string.IsNullOrEmpty(strWhere))
             {
                 error = "No se especificaron valores de actualizacion o filtro.";
                 return -1;
@@ -420,7 +421,7 @@ namespace GarlaRex
 
             try
             {
-                if (objeto.Id_EventoRadian != null)
+                if (objeto.Id_EventoRadian == null)
                 {
                     return ExecuteNonQueryIdentity(strQuery, parametros, conexion, out error);
                 }
@@ -454,7 +455,7 @@ namespace GarlaRex
 
             try
             {
-                if (objeto.Id_EventoRadian != null)
+                if (objeto.Id_EventoRadian == null)
                 {
                     return ExecuteNonQueryIdentity(strQuery, parametros, conexion, transaccion, out error);
                 }

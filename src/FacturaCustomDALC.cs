@@ -40,6 +40,7 @@ namespace GarlaRex
                 error = string.Empty;
                 List<Factura> lista = new List<Factura>();
                 DataTable dtConsulta = GetDataTable(strQuery, parametros, paginaInicial, registrosPagina, conexion, out error);
+                if (dtConsulta == null) return null;
                 foreach (DataRow row in dtConsulta.Rows)
                 {
                     lista.Add(Factura.getObject(row));
@@ -125,7 +126,7 @@ namespace GarlaRex
                 strWhere = " Where " + strWhere.Substring(4);
             }
         }
-        if (string.IsNullOrEmpty(strWhere))
+        if (string.IsNullOrEmpty(strSet) || string.IsNullOrEmpty(strWhere))
         {
             error = "No se especificaron valores de actualizacion o filtro.";
             return -1;

@@ -54,6 +54,7 @@ namespace GarlaRex
                     dt = GetDataTable(strsql, hashtable, paginaInicial, registrosPagina, conexion, transaccion, out error);
                 }
 
+                if (dt == null) return null;
                 foreach (DataRow row in dt.Rows)
                 {
                     lista.Add(Factura.getObject(row));
@@ -763,7 +764,7 @@ namespace GarlaRex
           
             try
             {
-                if (objeto.Id_Factura != null)
+                if (objeto.Id_Factura == null)
                 {
                     return ExecuteNonQueryIdentity(strsql, hashtable, conexion, out error);
                 }
@@ -826,7 +827,7 @@ namespace GarlaRex
             AddInsertParameter(hashtable, "FechaVencimiento", objeto.FechaVencimiento);
             try
             {
-                if (objeto.Id_Factura != null)
+                if (objeto.Id_Factura == null)
                 {
                     return ExecuteNonQueryIdentity(strsql, hashtable, conexion,transaccion, out error);
                 }

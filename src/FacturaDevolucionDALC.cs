@@ -39,6 +39,7 @@ public static List<FacturaDevolucion> getListS(Filtro filtro, int paginaInicial,
                     resultados = (DataTable)GetDataTable(strSql, parametros, paginaInicial, registrosPagina, conexion, out error);
                 else 
                     resultados = (DataTable)GetDataTable(strSql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+                if (resultados == null) return null;
                 foreach (DataRow drAux in resultados.Rows)
                     retorno.Add(FacturaDevolucion.getObject(drAux));
                 return retorno;
@@ -375,7 +376,7 @@ public static long createS(FacturaDevolucion objeto, NpgsqlConnection conexion, 
  AddInsertParameter(parametros, "Estado", objeto.Estado); 
             try
             {
-                if (objeto.Id_FacturaDevolucion.HasValue) 
+                if (!objeto.Id_FacturaDevolucion.HasValue) 
                     return ExecuteNonQueryIdentity(strSql, parametros, conexion, out error);
                 else
                 {
@@ -412,7 +413,7 @@ public static long createS(FacturaDevolucion objeto, NpgsqlConnection conexion, 
  AddInsertParameter(parametros, "Estado", objeto.Estado); 
             try
             {
-                if (objeto.Id_FacturaDevolucion.HasValue) 
+                if (!objeto.Id_FacturaDevolucion.HasValue) 
                     return ExecuteNonQueryIdentity(strSql, parametros, conexion, transaccion, out error);
                 else
                 {

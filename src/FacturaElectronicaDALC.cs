@@ -64,6 +64,7 @@ namespace GarlaRex
                     tabla = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, out error);
                 else
                     tabla = GetDataTable(sql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+                if (tabla == null) return null;
                 foreach (DataRow dr in tabla.Rows)
                     lista.Add(FacturaElectronica.getObject(dr));
                 return lista;
@@ -512,7 +513,7 @@ namespace GarlaRex
         
             try
             {
-                if (objeto.Id_FacturaElectronica != null)
+                if (objeto.Id_FacturaElectronica == null)
                     return ExecuteNonQueryIdentity(sql, parametros, conexion, out error);
                 else
                 {
@@ -560,7 +561,7 @@ namespace GarlaRex
         
             try
             {
-                if (objeto.Id_FacturaElectronica != null)
+                if (objeto.Id_FacturaElectronica == null)
                     return ExecuteNonQueryIdentity(sql, parametros, conexion, transaccion, out error);
                 else
                 {

@@ -47,6 +47,7 @@ namespace GarlaRex
                 {
                     dt = BaseDALC.GetDataTable(csql, parameters, paginaInicial, registrosPagina, conexion, transaccion, out error);
                 }
+                if (dt == null) return null;
                 foreach (DataRow dr in dt.Rows)
                 {
 					list.Add(FacturaEvento.getObject(dr));
@@ -352,7 +353,7 @@ namespace GarlaRex
                         csWhere = " Where " + csWhere.Substring(4);
                 }
             }
-			if (string.IsNullOrEmpty(csWhere))
+			if (string.IsNullOrEmpty(cssAdd) || string.IsNullOrEmpty(csWhere))
 			{
 				error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -435,7 +436,7 @@ namespace GarlaRex
                         csWhere = " Where " + csWhere.Substring(4);
                 }
             }
-			if (string.IsNullOrEmpty(csWhere))
+			if (string.IsNullOrEmpty(cssAdd) || string.IsNullOrEmpty(csWhere))
 			{
 				error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -493,7 +494,7 @@ namespace GarlaRex
             AddInsertParameter(htParametros, "CodigoReclamo", objeto.CodigoReclamo);
             try
             {
-                if (objeto.Id_FacturaEvento != null)
+                if (objeto.Id_FacturaEvento == null)
                 {
                     return ExecuteNonQueryIdentity(csSql, htParametros, conexion, out error);
                 }
@@ -541,7 +542,7 @@ namespace GarlaRex
             AddInsertParameter(htParametros, "CodigoReclamo", objeto.CodigoReclamo);
             try
             {
-                if (objeto.Id_FacturaEvento != null)
+                if (objeto.Id_FacturaEvento == null)
                 {
                     return ExecuteNonQueryIdentity(csSql, htParametros, conexion, transaccion, out error);
                 }

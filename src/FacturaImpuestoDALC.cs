@@ -50,6 +50,7 @@ namespace GarlaRex
 				dt = GetDataTable(sql, parameters, paginaInicial, registrosPagina,conexion,transaccion, out error);
 			}
 
+			if (dt == null) return null;
 			foreach (DataRow row in dt.Rows)
 			{
 				list.Add(FacturaImpuesto.getObject(row));
@@ -525,7 +526,7 @@ namespace GarlaRex
 
 		try
 		{
-			if (objeto.Id_FacturaImpuesto.HasValue)
+			if (!objeto.Id_FacturaImpuesto.HasValue)
 			{
 				long newId = ExecuteNonQueryIdentity(sql, parameters,conexion, out error);
 				return newId;
@@ -573,7 +574,7 @@ namespace GarlaRex
 
 		try
 		{
-			if (objeto.Id_FacturaImpuesto.HasValue)
+			if (!objeto.Id_FacturaImpuesto.HasValue)
 			{
 				long newId = ExecuteNonQueryIdentity(sql, parameters,conexion,transaccion, out error);
 				return newId;

@@ -36,7 +36,9 @@ namespace GarlaRex
 			try
 			{
 				System.Collections.Generic.List<Models.Lista> list = new System.Collections.Generic.List<Models.Lista>();
-				foreach (DataRow row in BaseDALC.GetDataTable(query, (IDictionary)hashtable, paginaInicial, registrosPagina, conexion, out error).Rows)
+				DataTable dataTable = BaseDALC.GetDataTable(query, (IDictionary)hashtable, paginaInicial, registrosPagina, conexion, out error);
+				if (dataTable == null) return null;
+				foreach (DataRow row in dataTable.Rows)
 				{
 					list.Add(Models.Lista.getObject(row));
 				}
@@ -466,7 +468,7 @@ namespace GarlaRex
 					text2 = " Where " + text2.Substring(4);
 				}
 			}
-			if (string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(text2))
 			{
 				error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
@@ -511,7 +513,7 @@ namespace GarlaRex
 			BaseDALC.AddInsertParameter((IDictionary)hashtable, "Estado", (object)objeto.Estado);
 			try
 			{
-				if (objeto.Id_Lista.HasValue)
+				if (!objeto.Id_Lista.HasValue)
 				{
 					return (long)BaseDALC.ExecuteNonQueryIdentity(query, (IDictionary)hashtable, conexion, out error);
 				}

@@ -101,6 +101,7 @@ namespace GarlaRex
 				}
 
 
+				if (resultados == null) return null;
 				foreach (DataRow dr in resultados.Rows)
 
 				{
@@ -893,7 +894,7 @@ namespace GarlaRex
 
 			{
 
-				if (objeto.Id_Pais != null)
+				if (objeto.Id_Pais == null)
 
 				{
 
@@ -959,7 +960,7 @@ namespace GarlaRex
 
 			{
 
-				if (objeto.Id_Pais != null)
+				if (objeto.Id_Pais == null)
 
 				{
 

@@ -78,6 +78,7 @@ namespace GarlaRex
                     dtParametro = GetDataTable(selectClause, htParametro, paginaInicial, registrosPagina, conexion, transaccion, out error);
                 }
 
+                if (dtParametro == null) return null;
                 foreach (DataRow rowParametro in dtParametro.Rows)
                 {
                     listaParametro.Add(Parametro.getObject(rowParametro));
@@ -674,7 +675,7 @@ namespace GarlaRex
 
             try
             {
-                if (objeto.Id_Parametro != null)
+                if (objeto.Id_Parametro == null)
                 {
                     return ExecuteNonQueryIdentity(sqlQuery, htParametro, conexion, out error);
                 }
@@ -720,7 +721,7 @@ namespace GarlaRex
 
             try
             {
-                if (objeto.Id_Parametro != null)
+                if (objeto.Id_Parametro == null)
                 {
                     return ExecuteNonQueryIdentity(sqlQuery, htParametro, conexion, transaccion, out error);
                 }

@@ -61,6 +61,7 @@ namespace GarlaRex
                     dt = GetDataTable(sqlcmd, ht, paginaInicial, registrosPagina, conexion, out error);
                 else
                     dt = GetDataTable(sqlcmd, ht, paginaInicial, registrosPagina, conexion, transaccion, out error);
+                if (dt == null) return null;
                 foreach (DataRow dr in dt.Rows)
                 {
                     lstReclamoRadian.Add(ReclamoRadian.getObject(dr));
@@ -482,7 +483,7 @@ namespace GarlaRex
             AddInsertParameter(ht, "Estado", objeto.Estado);
             try
             {
-                if (objeto.Id_ReclamoRadian != null)
+                if (objeto.Id_ReclamoRadian == null)
                     return ExecuteNonQueryIdentity(sqlcmd, ht, conexion, out error);
                 else
                 {
@@ -517,7 +518,7 @@ namespace GarlaRex
             AddInsertParameter(ht, "Estado", objeto.Estado);
             try
             {
-                if (objeto.Id_ReclamoRadian != null)
+                if (objeto.Id_ReclamoRadian == null)
                     return ExecuteNonQueryIdentity(sqlcmd, ht, conexion, transaccion, out error);
                 else
                 {

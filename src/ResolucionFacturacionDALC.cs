@@ -112,6 +112,7 @@ namespace GarlaRex
 
 				}
 
+				if (tabla == null) return null;
 				foreach (DataRow registro in tabla.Rows)
 
 				{
@@ -1029,7 +1030,7 @@ namespace GarlaRex
 
 			{
 
-				if (objeto.Id_ResolucionFacturacion!=null)
+				if (objeto.Id_ResolucionFacturacion==null)
 
 				{
 
@@ -1112,7 +1113,7 @@ namespace GarlaRex
 
 			{
 
-				if (objeto.Id_ResolucionFacturacion!=null)
+				if (objeto.Id_ResolucionFacturacion==null)
 
 				{
 

@@ -37,6 +37,7 @@ public class TerceroDALC : BaseDALC, IDALC
                 dt = GetDataTable(sQuery, htParameters, paginaInicial, registrosPagina, conexion, out error);
 			else
                 dt = GetDataTable(sQuery, htParameters, paginaInicial, registrosPagina, conexion, transaccion, out error);
+            if (dt == null) return null;
             foreach (DataRow row in dt.Rows)
                 lista.Add(Tercero.getObject(row));
 			return lista;
@@ -403,7 +404,7 @@ public class TerceroDALC : BaseDALC, IDALC
         AddInsertParameter(htParameters, "Estado", objeto.Estado);
 		try
 		{
-			if (objeto.Id_Tercero.HasValue)
+			if (!objeto.Id_Tercero.HasValue)
                 return ExecuteNonQueryIdentity(sQuery, htParameters, conexion, out error);
 
 			sQuery = sQuery.Replace("\"Id_Tercero\",", "").Replace("@Id_Tercero,", "");
@@ -444,7 +445,7 @@ public class TerceroDALC : BaseDALC, IDALC
         AddInsertParameter(htParameters, "Estado", objeto.Estado);
 		try
 		{
-			if (objeto.Id_Tercero.HasValue)
+			if (!objeto.Id_Tercero.HasValue)
                 return ExecuteNonQueryIdentity(sQuery, htParameters, conexion, transaccion, out error);
 
 			sQuery = sQuery.Replace("\"Id_Tercero\",", "").Replace("@Id_Tercero,", "");

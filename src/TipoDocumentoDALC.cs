@@ -47,6 +47,7 @@ namespace GarlaRex
 				{ 
 					dt = BaseDALC.GetDataTable(query, parameters,paginaInicial, registrosPagina, conexion, transaccion, out error);
 				}
+				if (dt == null) return null;
 				foreach (DataRow row in dt.Rows)
 				{
 					list.Add(TipoDocumento.getObject(row));
@@ -467,7 +468,7 @@ namespace GarlaRex
 			BaseDALC.AddInsertParameter(parameters, "Estado", objeto.Estado);
 			try
 			{ 
-			 	if( objeto.Id_TipoDocumento != null )
+			 	if( objeto.Id_TipoDocumento == null )
 				{ 
 			 	   return BaseDALC.ExecuteNonQueryIdentity(query, parameters, conexion, out error);
 			 	}
@@ -506,7 +507,7 @@ namespace GarlaRex
 			BaseDALC.AddInsertParameter(parameters, "Estado", objeto.Estado);
 			try
 			{ 
-			 	if( objeto.Id_TipoDocumento != null )
+			 	if( objeto.Id_TipoDocumento == null )
 				{ 
 			 	   return BaseDALC.ExecuteNonQueryIdentity(query, parameters, conexion, transaccion, out error);
 			 	}

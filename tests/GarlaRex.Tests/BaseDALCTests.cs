@@ -16,7 +16,7 @@ namespace GarlaRex.Tests
 		{
 			string usuario = Db.Unico(), error;
 			for (int i = 0; i < estados.Length; i++)
-				Assert.Equal(1, PaisDALC.createS(new Pais { CodigoPais = "C" + (i + 1), NombrePais = "P" + i, Usuario = usuario, Estado = estados[i] }, cx, out error));
+				Assert.True(PaisDALC.createS(new Pais { CodigoPais = "C" + (i + 1), NombrePais = "P" + i, Usuario = usuario, Estado = estados[i] }, cx, out error) > 0);
 			return usuario;
 		}
 
@@ -115,12 +115,12 @@ namespace GarlaRex.Tests
 			cx.Open();
 
 			NpgsqlTransaction tx = cx.BeginTransaction();
-			Assert.Equal(1, dalc.create(new Pais { CodigoPais = "T1", Usuario = usuario }, cx, tx, out error));
+			Assert.True(dalc.create(new Pais { CodigoPais = "T1", Usuario = usuario }, cx, tx, out error) > 0);
 			Assert.True(dalc.DeshacerTransaccion(tx));
 			Assert.Empty(Codigos(otra, DelUsuario(usuario)));
 
 			tx = cx.BeginTransaction();
-			Assert.Equal(1, dalc.create(new Pais { CodigoPais = "T2", Usuario = usuario }, cx, tx, out error));
+			Assert.True(dalc.create(new Pais { CodigoPais = "T2", Usuario = usuario }, cx, tx, out error) > 0);
 			Assert.True(dalc.FinalizarTransaccion(tx));
 			Assert.Equal(new[] { "T2" }, Codigos(otra, DelUsuario(usuario)));
 		}

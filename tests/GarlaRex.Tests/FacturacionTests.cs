@@ -101,13 +101,12 @@ namespace GarlaRex.Tests
 		static (Filtro, long) FacturasDeUnTipo(NpgsqlConnection cx, params string[] productos)
 		{
 			string tipo = Db.Unico(), error;
-			Assert.Equal(1, TipoDocumentoDALC.createS(new TipoDocumento { CodigoEmpresa = "E", CodigoTipoDocumento = tipo }, cx, out error));
-			Assert.Equal(1, FacturaDALC.createS(new Factura { CodigoEmpresa = "E", Tipo = tipo, Numero = 1 }, cx, out error));
-			Assert.Equal(1, FacturaDALC.createS(new Factura { CodigoEmpresa = "E", Tipo = tipo, Numero = 2 }, cx, out error));
+			Assert.True(TipoDocumentoDALC.createS(new TipoDocumento { CodigoEmpresa = "E", CodigoTipoDocumento = tipo }, cx, out error) > 0);
+			long primera = FacturaDALC.createS(new Factura { CodigoEmpresa = "E", Tipo = tipo, Numero = 1 }, cx, out error);
+			Assert.True(FacturaDALC.createS(new Factura { CodigoEmpresa = "E", Tipo = tipo, Numero = 2 }, cx, out error) > primera);
 			Filtro filtro = new Filtro { criterios = { Factura.nuevoCriterio(Factura.Elemento.Tipo, Criterio.EOperadorBinario.EQUIVALENTE, tipo) } };
-			long primera = FacturaDALC.getListS(filtro, 0, 0, cx, null, out error).Single(x => x.Numero == 1).Id_Factura.Value;
 			foreach (string producto in productos)
-				Assert.Equal(1, DetalleFacturaDALC.createS(new DetalleFactura { CodigoFactura = primera, CodigoProducto = producto }, cx, out error));
+				Assert.True(DetalleFacturaDALC.createS(new DetalleFactura { CodigoFactura = primera, CodigoProducto = producto }, cx, out error) > 0);
 			return (filtro, primera);
 		}
 	}

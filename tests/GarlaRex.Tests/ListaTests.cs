@@ -13,8 +13,8 @@ namespace GarlaRex.Tests
 		{
 			string error;
 			p = Db.Unico();
-			Assert.Equal(1, ListaDALC.createS(new Lista { TipoNumero = 5, CodigoLista = p + "1", NombreLista = "Contado", Estado = "A" }, cx, out error));
-			Assert.Equal(1, ListaDALC.createS(new Lista { TipoNumero = 9, CodigoLista = p + "2", NombreLista = "Credito", Estado = "I" }, cx, out error));
+			Assert.True(ListaDALC.createS(new Lista { TipoNumero = 5, CodigoLista = p + "1", NombreLista = "Contado", Estado = "A" }, cx, out error) > 0);
+			Assert.True(ListaDALC.createS(new Lista { TipoNumero = 9, CodigoLista = p + "2", NombreLista = "Credito", Estado = "I" }, cx, out error) > 0);
 			return new Filtro { criterios = { Lista.nuevoCriterio(Lista.Elemento.CodigoLista, Criterio.EOperadorBinario.LIKE, p + "%") } };
 		}
 
@@ -46,7 +46,7 @@ namespace GarlaRex.Tests
 			DataTable campos = ListaDALC.getListDS("Lista", "Lista.NombreLista", filtro, 0, 1, cx, out error);
 			Assert.Equal((1, 1), (campos.Columns.Count, campos.Rows.Count));
 
-			Assert.Equal(1, PaisDALC.createS(new Pais { CodigoPais = p, NombrePais = "Chile" }, cx, out error));
+			Assert.True(PaisDALC.createS(new Pais { CodigoPais = p, NombrePais = "Chile" }, cx, out error) > 0);
 			Filtro paises = new Filtro { criterios = { Pais.nuevoCriterio(Pais.Elemento.CodigoPais, Criterio.EOperadorBinario.EQUIVALENTE, p) } };
 			Assert.Equal(new[] { "Chile" }, Columna(ListaDALC.getListDSC("Pais", paises, 0, 0, cx, out error), "NombrePais"));
 		}
