@@ -13,9 +13,10 @@ namespace GarlaRex
         #region "Variables"
 
         /// <summary>
-        /// A single connection object is shared by every instance and every thread in the process.
-        /// Any method given a null connection falls back to it, and NpgsqlConnection cannot run two
-        /// commands at once.
+        /// The connection that CreaConexion hands out, shared by every instance and every thread in
+        /// the process. A method given a null connection runs on its own copy of it, since
+        /// NpgsqlConnection cannot run two commands at once; a transactional one runs on it, where
+        /// IniciarTransaccion starts the transaction.
         /// </summary>
         protected static NpgsqlConnection _db = new NpgsqlConnection();
         #endregion
@@ -225,8 +226,8 @@ namespace GarlaRex
         private static NpgsqlParameter GetParameter(NpgsqlConnection conexion, string nombre, object valor)
         {
             // A null connection gives a null parameter, and adding null to the parameter
-            // collection throws. Callers have already swapped a null connection for _db before
-            // reaching here.
+            // collection throws. Callers have already swapped a null connection for _db or its
+            // copy before reaching here.
             if (conexion != null)
                 return new NpgsqlParameter(nombre, valor);
             else
@@ -289,14 +290,16 @@ namespace GarlaRex
         }
 
         /// <summary>
-        /// This method rolls back the transaction it is given and does not start a new one; it
-        /// behaves exactly like DeshacerTransaccion.
+        /// Inicia una transaccion en la conexion de CreaConexion, abriendola si hace falta
         /// </summary>
-        public bool IniciarTransaccion(NpgsqlTransaction Transaccion)
+        /// <param name="Transaccion">recibe la transaccion iniciada; false si ya habia una</param>
+        /// <returns>boolean</returns>
+        public bool IniciarTransaccion(ref NpgsqlTransaction Transaccion)
         {
-            if (Transaccion != null)
+            if (Transaccion == null)
             {
-                Transaccion.Rollback();
+                openDataBase(_db, true);
+                Transaccion = _db.BeginTransaction();
                 return true;
             }
             else
@@ -317,7 +320,7 @@ namespace GarlaRex
         {
             error = string.Empty;
             if (conexion == null)
-                conexion = _db;
+                conexion = (NpgsqlConnection)((ICloneable)_db).Clone();
 
             NpgsqlCommand command = null;
             DataSet ds = new DataSet();
@@ -466,7 +469,7 @@ namespace GarlaRex
         {
             error = string.Empty;
             if (conexion == null)
-                conexion = _db;
+                conexion = (NpgsqlConnection)((ICloneable)_db).Clone();
 
             NpgsqlCommand command = null;
 
@@ -581,7 +584,7 @@ namespace GarlaRex
         {
             error = string.Empty;
             if (conexion == null)
-                conexion = _db;
+                conexion = (NpgsqlConnection)((ICloneable)_db).Clone();
 
             NpgsqlCommand command = null;
 
@@ -683,7 +686,7 @@ namespace GarlaRex
         {
             error = string.Empty;
             if (conexion == null)
-                conexion = _db;
+                conexion = (NpgsqlConnection)((ICloneable)_db).Clone();
 
             NpgsqlCommand command = null;
 
@@ -769,9 +772,8 @@ namespace GarlaRex
 
         /// <summary>
         /// Copies Datos, keeping only the rows that match Condicion (DataView RowFilter syntax) and
-        /// the columns listed in Campos, then removes duplicate rows. Any exception is swallowed
-        /// and an empty table is returned, so a bad filter or column name gives no rows and no
-        /// error.
+        /// the columns listed in Campos, then removes duplicate rows. A bad filter or a failed copy
+        /// throws to the caller.
         /// </summary>
         public static DataTable CopiaTabla(DataTable Datos, string Campos, string Condicion)
         {
@@ -835,7 +837,7 @@ namespace GarlaRex
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             return Datos1;
@@ -860,7 +862,7 @@ namespace GarlaRex
         {
             error = string.Empty;
             if (conexion == null)
-                conexion = _db;
+                conexion = (NpgsqlConnection)((ICloneable)_db).Clone();
 
             NpgsqlCommand command = null;
 

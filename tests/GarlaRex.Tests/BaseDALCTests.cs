@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
 using Models;
 using Npgsql;
 using Xunit;
@@ -123,6 +124,31 @@ namespace GarlaRex.Tests
 			Assert.True(dalc.create(new Pais { CodigoPais = "T2", Usuario = usuario }, cx, tx, out error) > 0);
 			Assert.True(dalc.FinalizarTransaccion(tx));
 			Assert.Equal(new[] { "T2" }, Codigos(otra, DelUsuario(usuario)));
+		}
+
+		[Fact]
+		public void ConexionCompartida()
+		{
+			string error, usuario = Db.Unico();
+			PaisDALC dalc = new PaisDALC();
+			dalc.CreaConexion().ConnectionString = Environment.GetEnvironmentVariable("GARLAREX_DB");
+			using var cx = Db.Conexion();
+
+			// Calls given no connection, from several threads at once.
+			Parallel.For(0, 8, i =>
+			{
+				for (int j = 0; j < 10; j++)
+					Assert.True(PaisDALC.createS(new Pais { CodigoPais = "H" + i, Usuario = usuario }, null, out string e) > 0, e);
+			});
+			Assert.Equal(80, PaisDALC.getListS(DelUsuario(usuario), 0, 0, cx, null, out error).Count);
+
+			NpgsqlTransaction tx = null;
+			Assert.True(dalc.IniciarTransaccion(ref tx));
+			Assert.False(dalc.IniciarTransaccion(ref tx));
+			Assert.True(PaisDALC.createS(new Pais { CodigoPais = "T1", Usuario = usuario }, null, tx, out error) > 0);
+			Assert.True(dalc.DeshacerTransaccion(tx));
+			dalc.CreaConexion().Close();
+			Assert.Equal(80, PaisDALC.getListS(DelUsuario(usuario), 0, 0, cx, null, out error).Count);
 		}
 
 		[Fact]
