@@ -65,14 +65,15 @@ namespace GarlaRex.Tests
 			// ListaDALC has no transactional calls.
 			Func<string, MethodInfo> conTransaccion = nombre => dalc.GetType().GetMethods()
 				.SingleOrDefault(m => m.Name == nombre && m.GetParameters().Any(x => x.ParameterType == typeof(NpgsqlTransaction)));
-			if (conTransaccion("createS") == null)
+			MethodInfo createS = conTransaccion("createS");
+			if (createS == null)
 				return;
 			cx.Open();
 			using NpgsqlTransaction tx = cx.BeginTransaction();
 			object[] crear = { uno, cx, tx, null };
-			idUno = (long)conTransaccion("createS").Invoke(null, crear);
+			idUno = (long)createS.Invoke(null, crear);
 			Assert.Equal("", crear[3]);
-			idDos = (long)conTransaccion("createS").Invoke(null, new object[] { dos, cx, tx, null });
+			idDos = (long)createS.Invoke(null, new object[] { dos, cx, tx, null });
 			Assert.Equal(idUno + 1, idDos);
 			object[] actualizar = { new T(), new Filtro { criterios = { PorId<T>(idUno) } }, cx, tx, null };
 			Assert.Equal(-1, conTransaccion("updateS").Invoke(null, actualizar));
