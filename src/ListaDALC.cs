@@ -16,23 +16,23 @@ namespace GarlaRex
 		public static System.Collections.Generic.List<Models.Lista> getListS(Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
-			string query = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + text;
+			string query = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + sqlWhere;
 			try
 			{
 				System.Collections.Generic.List<Models.Lista> list = new System.Collections.Generic.List<Models.Lista>();
@@ -80,24 +80,24 @@ namespace GarlaRex
 		public static DataTable getListDS(string Tabla, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
 			string query = $"SELECT {Tabla}.Id_" + Tabla + ", " + Tabla + ".Codigo" + Tabla + ", " + Tabla + ".Nombre" + Tabla + ", " + Tabla + ".Estado " +
-							$"FROM {Tabla}  " + text + " ";
+							$"FROM {Tabla}  " + sqlWhere + " ";
 			try
 			{
 				return BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
@@ -111,23 +111,23 @@ namespace GarlaRex
 		public static DataTable getListDSC(string Tabla, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
-			string query = $"SELECT * FROM \"{Tabla}\"  " + text + " ";
+			string query = $"SELECT * FROM \"{Tabla}\"  " + sqlWhere + " ";
 			try
 			{
 				return BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
@@ -142,24 +142,24 @@ namespace GarlaRex
 		public static DataTable getListCDS(string Tabla, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
 			string query = $"SELECT {Tabla}.Id_{Tabla} as Id_Tabla, {Tabla}.Codigo{Tabla} as Codigo, {Tabla}.Nombre{Tabla} as Nombre, {Tabla}.Estado " +
-							$"FROM {Tabla} {text} ";
+							$"FROM {Tabla} {sqlWhere} ";
 			try
 			{
 				return BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
@@ -174,20 +174,20 @@ namespace GarlaRex
 		public static DataTable getListEmpresaDS(string Tabla, string CodigoEmpresa, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
 			string query = $"SELECT * FROM {Tabla} where {Tabla}.Id_{Tabla}=-1 ";
@@ -215,12 +215,12 @@ namespace GarlaRex
 			if (campoempresa != "")
 			{
 				query = $"SELECT {Tabla}.Id_{Tabla}, {Tabla}.Codigo{Tabla}, {Tabla}.Nombre{Tabla}, {Tabla}.Estado , {Tabla}.{campoempresa} " +
-							$"FROM {Tabla} {text} ";
+							$"FROM {Tabla} {sqlWhere} ";
 			}
 			else
 			{
 				query = $"SELECT {Tabla}.Id_{Tabla}, {Tabla}.Codigo{Tabla}, {Tabla}.Nombre{Tabla}, {Tabla}.Estado " +
-							$"FROM {Tabla} {text} ";
+							$"FROM {Tabla} {sqlWhere} ";
 			}
 			try
 			{
@@ -246,23 +246,23 @@ namespace GarlaRex
 		public static DataTable getListDS(string Tabla, string campos, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
-			string query = $"SELECT {campos} FROM {Tabla} {text} ";
+			string query = $"SELECT {campos} FROM {Tabla} {sqlWhere} ";
 			try
 			{
 				return BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
@@ -324,23 +324,23 @@ namespace GarlaRex
 		public static Models.Lista getElementS(Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
-			string query = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + text;
+			string query = "Select Lista.Id_Lista, Lista.TipoNumero, Lista.CodigoLista, Lista.NombreLista, Lista.Descripcion, Lista.Usuario, Lista.Estado From Lista " + sqlWhere;
 			try
 			{
 				error = string.Empty;
@@ -376,31 +376,31 @@ namespace GarlaRex
 		public static int deleteS(Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " And " + filtro.criterioAvanzado + text;
+					sqlWhere = " And " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " And " + text.Substring(4);
+					sqlWhere = " And " + sqlWhere.Substring(4);
 				}
 			}
-			if (text == string.Empty)
+			if (sqlWhere == string.Empty)
 			{
 				error = "No se especificaron valores de filtro.";
 				return -1;
 			}
-			text = "Delete From Lista Where " + text.Substring(4);
+			sqlWhere = "Delete From Lista Where " + sqlWhere.Substring(4);
 			try
 			{
-				return BaseDALC.ExecuteNonQuery(text, (IDictionary)hashtable, conexion, out error);
+				return BaseDALC.ExecuteNonQuery(sqlWhere, (IDictionary)hashtable, conexion, out error);
 			}
 			catch (Exception ex)
 			{
@@ -424,58 +424,58 @@ namespace GarlaRex
 		public static int updateS(Models.Lista objeto, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
-			string text2 = string.Empty;
+			string sqlSet = string.Empty;
+			string sqlWhere = string.Empty;
 			if (objeto != null)
 			{
 				if (objeto.bSetTipoNumero)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "TipoNumero", (object)objeto.TipoNumero, ref text);
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "TipoNumero", (object)objeto.TipoNumero, ref sqlSet);
 				}
 				if (objeto.bSetCodigoLista)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "CodigoLista", (object)objeto.CodigoLista, ref text);
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "CodigoLista", (object)objeto.CodigoLista, ref sqlSet);
 				}
 				if (objeto.bSetNombreLista)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "NombreLista", (object)objeto.NombreLista, ref text);
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "NombreLista", (object)objeto.NombreLista, ref sqlSet);
 				}
 				if (objeto.bSetDescripcion)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Descripcion", (object)objeto.Descripcion, ref text);
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Descripcion", (object)objeto.Descripcion, ref sqlSet);
 				}
 				if (objeto.bSetUsuario)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Usuario", (object)objeto.Usuario, ref text);
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Usuario", (object)objeto.Usuario, ref sqlSet);
 				}
 				if (objeto.bSetEstado)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Estado", (object)objeto.Estado, ref text);
+					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Estado", (object)objeto.Estado, ref sqlSet);
 				}
 			}
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text2);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text2 = " Where " + filtro.criterioAvanzado + text2;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text2 != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text2 = " Where " + text2.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
-			if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(sqlSet) || string.IsNullOrEmpty(sqlWhere))
 			{
 				error = "No se especificaron valores de actualizacion o filtro.";
 				return -1;
 			}
 			try
 			{
-				return BaseDALC.ExecuteNonQuery("Update Lista Set " + text.Substring(1).Replace("\"", "") + text2, (IDictionary)hashtable, conexion, out error);
+				return BaseDALC.ExecuteNonQuery("Update Lista Set " + sqlSet.Substring(1).Replace("\"", "") + sqlWhere, (IDictionary)hashtable, conexion, out error);
 			}
 			catch (Exception ex)
 			{
@@ -529,20 +529,20 @@ namespace GarlaRex
 		public static DataTable getListCDSEmpresa(string Tabla, string CodigoEmpresa, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
 			string query = $"SELECT * FROM {Tabla}  where {Tabla}.Id_{Tabla}=-1 ";
@@ -569,13 +569,13 @@ namespace GarlaRex
 			// FIN DE VERIFICO SI EXISTEN FILTROS DE EMPRESA
 			bool lCampos = campoempresa != "";
 			query = $"SELECT {Tabla}.Id_{Tabla} as Id_Tabla, {Tabla}.Codigo{Tabla} as Codigo, {Tabla}.Nombre{Tabla} as Nombre, {Tabla}.Estado " +
-							$"FROM {Tabla} {text} ";
+							$"FROM {Tabla} {sqlWhere} ";
 			// CAMBIOS PARA VALIDACION DE EMPRESA
 			if (!string.IsNullOrEmpty(campoempresa))
 			{
 				query =
 					$"SELECT {Tabla}.Id_{Tabla} as Id_Tabla, {Tabla}.Codigo{Tabla} as Codigo, {Tabla}.Nombre{Tabla} as Nombre, {Tabla}.Estado, {Tabla}.{campoempresa} " +
-					$"FROM {Tabla} {text} ";
+					$"FROM {Tabla} {sqlWhere} ";
 			}
 			// Fin de CAMBIOS PARA VALIDACION DE EMPRESA
 			try
@@ -619,20 +619,20 @@ namespace GarlaRex
 		public static DataTable getListEmpresaDS(string strtabla, string CodigoEmpresa, string campos, Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
 			//...INICIA CONFIGURACIONES PARA EVALUAR SI HAY VALIDACION DE EMPRESA PARA EL OBJETO
@@ -666,7 +666,7 @@ namespace GarlaRex
 				lCampos = false;
 			}
 			//INICIO DE BUSQUEDAS REALES
-			query = string.Format("Select {0}  from {1} {2} ", campos, strtabla, text);
+			query = string.Format("Select {0}  from {1} {2} ", campos, strtabla, sqlWhere);
 			try
 			{
 				// CAMBIOS PARA VALIDACION DE EMPRESA
@@ -719,23 +719,23 @@ namespace GarlaRex
 		public static string GetMaxCampoString(string Tabla, string Campo, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
-			string query = $"Select Max({Campo}) From {Tabla} {text}";
+			string query = $"Select Max({Campo}) From {Tabla} {sqlWhere}";
 			try
 			{
 				return Convert.ToString(BaseDALC.ExecuteScalar(query, hashtable, conexion, out error));
@@ -750,23 +750,23 @@ namespace GarlaRex
 		public static long GetMinCampo(string Tabla, string Campo, Models.Filtro filtro, NpgsqlConnection conexion, out string error)
 		{
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
-			string query = $"Select isnull(Min({Campo}),0) From {Tabla}  {text}";
+			string query = $"Select isnull(Min({Campo}),0) From {Tabla}  {sqlWhere}";
 			try
 			{
 				return Convert.ToInt64(BaseDALC.ExecuteScalar(query, hashtable, conexion, out error));
@@ -799,23 +799,23 @@ namespace GarlaRex
 		{
 			string res = "";
 			Hashtable hashtable = new Hashtable();
-			string text = string.Empty;
+			string sqlWhere = string.Empty;
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref text);
+					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
-					text = " Where " + filtro.criterioAvanzado + text;
+					sqlWhere = " Where " + filtro.criterioAvanzado + sqlWhere;
 				}
-				else if (text != string.Empty)
+				else if (sqlWhere != string.Empty)
 				{
-					text = " Where " + text.Substring(4);
+					sqlWhere = " Where " + sqlWhere.Substring(4);
 				}
 			}
-			string query = $"SELECT {Campo} FROM {Tabla} {text} ";
+			string query = $"SELECT {Campo} FROM {Tabla} {sqlWhere} ";
 			try
 			{
 				return Convert.ToString(BaseDALC.ExecuteScalar(query, hashtable, conexion, out error));
