@@ -36,9 +36,9 @@ public static List<FacturaDevolucion> getListS(Filtro filtro, int paginaInicial,
                 List<FacturaDevolucion> retorno = new List<FacturaDevolucion>();
                 DataTable resultados = null;
                 if (transaccion == null)
-                    resultados = (DataTable)GetDataTable(strSql, parametros, paginaInicial, registrosPagina, conexion, out error);
+                    resultados = GetDataTable(strSql, parametros, paginaInicial, registrosPagina, conexion, out error);
                 else 
-                    resultados = (DataTable)GetDataTable(strSql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
+                    resultados = GetDataTable(strSql, parametros, paginaInicial, registrosPagina, conexion, transaccion, out error);
                 if (resultados == null) return null;
                 foreach (DataRow drAux in resultados.Rows)
                     retorno.Add(FacturaDevolucion.getObject(drAux));

@@ -10,7 +10,7 @@ namespace GarlaRex
 	{
 		public System.Collections.IList getList(Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
 		{
-			return (IList)ListaDALC.getListS(filtro, paginaInicial, registrosPagina, conexion, out error);
+			return ListaDALC.getListS(filtro, paginaInicial, registrosPagina, conexion, out error);
 		}
 
 		public static System.Collections.Generic.List<Models.Lista> getListS(Models.Filtro filtro, int paginaInicial, int registrosPagina, NpgsqlConnection conexion, out string error)
@@ -21,7 +21,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -36,7 +36,7 @@ namespace GarlaRex
 			try
 			{
 				System.Collections.Generic.List<Models.Lista> list = new System.Collections.Generic.List<Models.Lista>();
-				DataTable dataTable = BaseDALC.GetDataTable(query, (IDictionary)hashtable, paginaInicial, registrosPagina, conexion, out error);
+				DataTable dataTable = BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
 				if (dataTable == null) return null;
 				foreach (DataRow row in dataTable.Rows)
 				{
@@ -85,7 +85,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -116,7 +116,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -147,7 +147,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -179,7 +179,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -196,7 +196,7 @@ namespace GarlaRex
 			string campoempresa = "";
 			try
 			{
-				DataTable dtbtest = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				DataTable dtbtest = BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
 				if (dtbtest.Columns.Contains("EMPRESA"))
 				{
 					dtbtest.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
@@ -224,7 +224,7 @@ namespace GarlaRex
 			}
 			try
 			{
-				DataTable dtb = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				DataTable dtb = BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
 				if (dtb.Columns.Contains("Empresa"))
 				{
 					dtb.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
@@ -251,7 +251,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -316,7 +316,7 @@ namespace GarlaRex
 				{
 					criterios =
 						 {
-							 Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, (object)idFiltro)
+							 Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, idFiltro)
 						 }
 				}, conexion, out error);
 		}
@@ -329,7 +329,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -344,17 +344,17 @@ namespace GarlaRex
 			try
 			{
 				error = string.Empty;
-				DataTable dataTable = BaseDALC.GetDataTable(query, (IDictionary)hashtable, 0, 0, conexion, out error);
+				DataTable dataTable = BaseDALC.GetDataTable(query, hashtable, 0, 0, conexion, out error);
 				if (dataTable != null && dataTable.Rows.Count == 1)
 				{
 					return Models.Lista.getObject(dataTable.Rows[0]);
 				}
-				return (Models.Lista)null;
+				return null;
 			}
 			catch (Exception ex)
 			{
 				error = ex.Message;
-				return (Models.Lista)null;
+				return null;
 			}
 		}
 		public int delete(long idFiltro, NpgsqlConnection conexion, out string error)
@@ -363,7 +363,7 @@ namespace GarlaRex
 			{
 				criterios =
 				{
-					Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, (object)idFiltro)
+					Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, idFiltro)
 				}
 			}, conexion, out error);
 		}
@@ -381,7 +381,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -400,7 +400,7 @@ namespace GarlaRex
 			sqlWhere = "Delete From Lista Where " + sqlWhere.Substring(4);
 			try
 			{
-				return BaseDALC.ExecuteNonQuery(sqlWhere, (IDictionary)hashtable, conexion, out error);
+				return BaseDALC.ExecuteNonQuery(sqlWhere, hashtable, conexion, out error);
 			}
 			catch (Exception ex)
 			{
@@ -417,7 +417,7 @@ namespace GarlaRex
 		public int update(IEntity _objeto, long idFiltro, NpgsqlConnection conexion, out string error)
 		{
 			Models.Filtro filtro = new Models.Filtro();
-			filtro.criterios.Add(Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, (object)idFiltro));
+			filtro.criterios.Add(Models.Lista.nuevoCriterio(Models.Lista.Elemento.Id_Lista, Models.Criterio.EOperadorBinario.EQUIVALENTE, idFiltro));
 			return ListaDALC.updateS((Models.Lista)_objeto, filtro, conexion, out error);
 		}
 
@@ -430,34 +430,34 @@ namespace GarlaRex
 			{
 				if (objeto.bSetTipoNumero)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "TipoNumero", (object)objeto.TipoNumero, ref sqlSet);
+					BaseDALC.AddUpdateParameter(hashtable, "TipoNumero", objeto.TipoNumero, ref sqlSet);
 				}
 				if (objeto.bSetCodigoLista)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "CodigoLista", (object)objeto.CodigoLista, ref sqlSet);
+					BaseDALC.AddUpdateParameter(hashtable, "CodigoLista", objeto.CodigoLista, ref sqlSet);
 				}
 				if (objeto.bSetNombreLista)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "NombreLista", (object)objeto.NombreLista, ref sqlSet);
+					BaseDALC.AddUpdateParameter(hashtable, "NombreLista", objeto.NombreLista, ref sqlSet);
 				}
 				if (objeto.bSetDescripcion)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Descripcion", (object)objeto.Descripcion, ref sqlSet);
+					BaseDALC.AddUpdateParameter(hashtable, "Descripcion", objeto.Descripcion, ref sqlSet);
 				}
 				if (objeto.bSetUsuario)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Usuario", (object)objeto.Usuario, ref sqlSet);
+					BaseDALC.AddUpdateParameter(hashtable, "Usuario", objeto.Usuario, ref sqlSet);
 				}
 				if (objeto.bSetEstado)
 				{
-					BaseDALC.AddUpdateParameter((IDictionary)hashtable, "Estado", (object)objeto.Estado, ref sqlSet);
+					BaseDALC.AddUpdateParameter(hashtable, "Estado", objeto.Estado, ref sqlSet);
 				}
 			}
 			if (filtro != null)
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -475,7 +475,7 @@ namespace GarlaRex
 			}
 			try
 			{
-				return BaseDALC.ExecuteNonQuery("Update Lista Set " + sqlSet.Substring(1).Replace("\"", "") + sqlWhere, (IDictionary)hashtable, conexion, out error);
+				return BaseDALC.ExecuteNonQuery("Update Lista Set " + sqlSet.Substring(1).Replace("\"", "") + sqlWhere, hashtable, conexion, out error);
 			}
 			catch (Exception ex)
 			{
@@ -505,19 +505,19 @@ namespace GarlaRex
 			}
 			Hashtable hashtable = new Hashtable();
 			string query = "Insert Into Lista(TipoNumero, CodigoLista, NombreLista, Descripcion, Usuario, Estado) Values (@TipoNumero, @CodigoLista, @NombreLista, @Descripcion, @Usuario, @Estado) ";
-			BaseDALC.AddInsertParameter((IDictionary)hashtable, "TipoNumero", (object)objeto.TipoNumero);
-			BaseDALC.AddInsertParameter((IDictionary)hashtable, "CodigoLista", (object)objeto.CodigoLista);
-			BaseDALC.AddInsertParameter((IDictionary)hashtable, "NombreLista", (object)objeto.NombreLista);
-			BaseDALC.AddInsertParameter((IDictionary)hashtable, "Descripcion", (object)objeto.Descripcion);
-			BaseDALC.AddInsertParameter((IDictionary)hashtable, "Usuario", (object)objeto.Usuario);
-			BaseDALC.AddInsertParameter((IDictionary)hashtable, "Estado", (object)objeto.Estado);
+			BaseDALC.AddInsertParameter(hashtable, "TipoNumero", objeto.TipoNumero);
+			BaseDALC.AddInsertParameter(hashtable, "CodigoLista", objeto.CodigoLista);
+			BaseDALC.AddInsertParameter(hashtable, "NombreLista", objeto.NombreLista);
+			BaseDALC.AddInsertParameter(hashtable, "Descripcion", objeto.Descripcion);
+			BaseDALC.AddInsertParameter(hashtable, "Usuario", objeto.Usuario);
+			BaseDALC.AddInsertParameter(hashtable, "Estado", objeto.Estado);
 			try
 			{
 				if (!objeto.Id_Lista.HasValue)
 				{
-					return (long)BaseDALC.ExecuteNonQueryIdentity(query, (IDictionary)hashtable, conexion, out error);
+					return BaseDALC.ExecuteNonQueryIdentity(query, hashtable, conexion, out error);
 				}
-				return BaseDALC.ExecuteNonQuery(query, (IDictionary)hashtable, conexion, out error);
+				return BaseDALC.ExecuteNonQuery(query, hashtable, conexion, out error);
 			}
 			catch (Exception ex)
 			{
@@ -534,7 +534,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -551,7 +551,7 @@ namespace GarlaRex
 			string campoempresa = "";
 			try
 			{
-				DataTable dtbtest = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				DataTable dtbtest = BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
 				if (dtbtest.Columns.Contains("EMPRESA"))
 				{
 					dtbtest.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
@@ -581,7 +581,7 @@ namespace GarlaRex
 			try
 			{
 				// CAMBIOS PARA VALIDACION DE EMPRESA
-				DataTable dtb = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				DataTable dtb = BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
 				if (dtb.Columns.Contains("Empresa"))
 				{
 					dtb.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
@@ -624,7 +624,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -642,7 +642,7 @@ namespace GarlaRex
 			string campoempresa = "";
 			try
 			{
-				DataTable dtbtest = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				DataTable dtbtest = BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
 				if (dtbtest.Columns.Contains("EMPRESA"))
 				{
 					dtbtest.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
@@ -670,7 +670,7 @@ namespace GarlaRex
 			try
 			{
 				// CAMBIOS PARA VALIDACION DE EMPRESA
-				DataTable dtb = (DataTable)BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
+				DataTable dtb = BaseDALC.GetDataTable(query, hashtable, paginaInicial, registrosPagina, conexion, out error);
 				if (dtb.Columns.Contains("Empresa"))
 				{
 					dtb.DefaultView.RowFilter = string.Format("Empresa='{0}'", CodigoEmpresa);
@@ -724,7 +724,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -755,7 +755,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
@@ -804,7 +804,7 @@ namespace GarlaRex
 			{
 				foreach (Models.Criterio item in filtro.criterios)
 				{
-					BaseDALC.AddWhereParameter((IDictionary)hashtable, item, ref sqlWhere);
+					BaseDALC.AddWhereParameter(hashtable, item, ref sqlWhere);
 				}
 				if (!string.IsNullOrEmpty(filtro.criterioAvanzado))
 				{
