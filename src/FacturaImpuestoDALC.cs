@@ -229,8 +229,7 @@ namespace GarlaRex
 		String sql = "Delete From \"FacturaImpuesto\" Where " + where.Substring(4);
 		try
 		{
-			int result = ExecuteNonQuery(sql, parameters, conexion, out error);
-			return result;
+			return ExecuteNonQuery(sql, parameters, conexion, out error);
 		}
 		catch (Exception ex)
 		{
@@ -272,8 +271,7 @@ namespace GarlaRex
 		String sql = "Delete From \"FacturaImpuesto\" Where " + where.Substring(4);
 		try
 		{
-			int result = ExecuteNonQuery(sql, parameters, conexion,transaccion, out error);
-			return result;
+			return ExecuteNonQuery(sql, parameters, conexion,transaccion, out error);
 		}
 		catch (Exception ex)
 		{
@@ -384,8 +382,7 @@ namespace GarlaRex
 		}
 		try
 		{
-            int result = ExecuteNonQuery("Update \"FacturaImpuesto\" Set " + set.Substring(1) + where, parameters, conexion, out error);
-			return result;
+            return ExecuteNonQuery("Update \"FacturaImpuesto\" Set " + set.Substring(1) + where, parameters, conexion, out error);
 		}
 		catch (Exception ex)
 		{
@@ -478,8 +475,7 @@ namespace GarlaRex
 		}
 		try
 		{
-            int result = ExecuteNonQuery("Update \"FacturaImpuesto\" Set " + set.Substring(1) + where, parameters, conexion, transaccion, out error);
-			return result;
+            return ExecuteNonQuery("Update \"FacturaImpuesto\" Set " + set.Substring(1) + where, parameters, conexion, transaccion, out error);
 		}
 		catch (Exception ex)
 		{
@@ -528,14 +524,12 @@ namespace GarlaRex
 		{
 			if (!objeto.Id_FacturaImpuesto.HasValue)
 			{
-				long newId = ExecuteNonQueryIdentity(sql, parameters,conexion, out error);
-				return newId;
+				return ExecuteNonQueryIdentity(sql, parameters,conexion, out error);
 			}
 			else
 			{
 				sql = sql.Replace("\"Id_FacturaImpuesto\",", "").Replace("@Id_FacturaImpuesto,", "");
-				int newRowId =  ExecuteNonQuery(sql, parameters,conexion, out error);
-				return newRowId;
+				return ExecuteNonQuery(sql, parameters,conexion, out error);
 			}
 		}
 		catch (Exception ex)
@@ -576,14 +570,12 @@ namespace GarlaRex
 		{
 			if (!objeto.Id_FacturaImpuesto.HasValue)
 			{
-				long newId = ExecuteNonQueryIdentity(sql, parameters,conexion,transaccion, out error);
-				return newId;
+				return ExecuteNonQueryIdentity(sql, parameters,conexion,transaccion, out error);
 			}
 			else
 			{
 				sql = sql.Replace("\"Id_FacturaImpuesto\",", "").Replace("@Id_FacturaImpuesto,", "");
-				int newRowId =  ExecuteNonQuery(sql, parameters,conexion,transaccion, out error);
-				return newRowId;
+				return ExecuteNonQuery(sql, parameters,conexion,transaccion, out error);
 			}
 		}
 		catch (Exception ex)
