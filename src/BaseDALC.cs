@@ -782,7 +782,7 @@ namespace GarlaRex
             // reaches the caller.
             string[] cArre = Campos.Split(',');
             string Eliminar = "";
-            DataTable Datos1 = new DataTable();
+            DataTable resultado = new DataTable();
             try
             {
                 DataTable Dt = Datos.Copy();
@@ -798,16 +798,16 @@ namespace GarlaRex
                 {
                     foreach (DataColumn IColumna in Dt.Columns)
                     {
-                        int B = 0;
+                        int encontrada = 0;
                         foreach (string cCampo in cArre)
                         {
                             if (IColumna.ColumnName == cCampo)
                             {
-                                B = 1;
+                                encontrada = 1;
                             }
                         }
 
-                        if (B == 0)
+                        if (encontrada == 0)
                         {
                             // Columns to remove are only collected during the loop; removing them
                             // inside the foreach would modify Columns while it is being enumerated
@@ -818,12 +818,12 @@ namespace GarlaRex
 
                     // The trailing comma leaves an empty final entry; the Contains check makes it
                     // harmless.
-                    string[] varE = Eliminar.Split(',');
-                    foreach (string VarE in varE)
+                    string[] columnasEliminar = Eliminar.Split(',');
+                    foreach (string nombreColumna in columnasEliminar)
                     {
-                        if (Dt.Columns.Contains(VarE))
+                        if (Dt.Columns.Contains(nombreColumna))
                         {
-                            Dt.Columns.Remove(VarE);
+                            Dt.Columns.Remove(nombreColumna);
                         }
                     }
                 }
@@ -833,14 +833,14 @@ namespace GarlaRex
 
 
                 //Eliminación de repetidos
-                Datos1 = Dt.DefaultView.ToTable(true, new string[] { });
+                resultado = Dt.DefaultView.ToTable(true, new string[] { });
             }
             catch (Exception)
             {
                 throw;
             }
 
-            return Datos1;
+            return resultado;
         }
 
 
